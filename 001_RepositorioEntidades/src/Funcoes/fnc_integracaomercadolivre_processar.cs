@@ -1,0 +1,22 @@
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+
+namespace Repositorio.Entidades.Funcoes
+{
+     public class fnc_integracaomercadolivre_processar
+     {
+
+        public bool erro { get; set; }
+
+        public string mensagem { get; set; }
+
+        public string camposadicionais { get; set; }
+
+        public bool docpendente { get; set; }
+
+
+
+
+     }
+
+}

@@ -1,0 +1,8 @@
+namespace Repositorio.Entidades.Funcoes
+{
+    public class fnc_usuario_processar_sessao
+    {
+        public bool erro { get; set; }
+        public string mensagem { get; set; }
+    }
+}

@@ -1,0 +1,18 @@
+namespace Repositorio.Entidades.Helpers.XmlDocumentoEletronico
+{
+    public class retIncluirXMLDocumentoEletronico
+    {
+        /// <summary>
+        /// False = Sem nenhum erro, True = Apresentou algum erro.
+        /// </summary>
+        public bool erro { get; set; }
+        /// <summary>
+        /// Mensagem caso tenha apresentado algum erro.
+        /// </summary>
+        public string mensagem { get; set; }
+        /// <summary>
+        /// Chave de Acesso do XML.
+        /// </summary>
+        public string chaveacesso { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+namespace Repositorio.Entidades.IxlaNorWS.GerenciamentoTemperatura
+{
+    public class RetornoWS
+    {
+        public bool Erro { get; set; }
+        public string Mensagem { get; set; }
+    }
+}

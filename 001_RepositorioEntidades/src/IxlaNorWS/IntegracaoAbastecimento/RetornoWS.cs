@@ -1,0 +1,8 @@
+namespace Repositorio.Entidades.IxlaNorWS.IntegracaoAbastecimento
+{
+    public class RetornoWS
+    {
+        public bool erro { get; set; }
+        public string mensagem { get; set; }
+    }
+}

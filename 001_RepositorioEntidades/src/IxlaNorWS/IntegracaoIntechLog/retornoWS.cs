@@ -1,0 +1,14 @@
+namespace Repositorio.Entidades.IxlaNorWS.IntegracaoIntechLog
+{
+    public class retornoWS
+    {
+        /// <summary>
+        /// Erro
+        /// </summary>
+        public bool erro { get; set; }
+        /// <summary>
+        /// Mensagem
+        /// </summary>
+        public string mensagem { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Repositorio.Entidades.IxlaNorWS.IntegracaoPneu.Aferineu
+{
+    public class envPostTire_Brands
+    {
+        public string name { get; set; }
+    }
+}
