@@ -4,7 +4,6 @@ using System.ComponentModel.DataAnnotations.Schema;
 using System.Runtime.Serialization.Json;
 using System.Web;
 using System.Xml.Serialization;
-using Repositorio.Util;
 
 namespace Repositorio.Entidades.Repositorios
 {

@@ -1,11 +1,7 @@
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
-using Repositorio.Tipos;
-using Repositorio.Util;
-using Repositorio.Util.Consultas;
 using System.Linq.Expressions;
-using Repositorio.Util.Extencoes;
 
 namespace Repositorio.Entidades.Repositorios
 {

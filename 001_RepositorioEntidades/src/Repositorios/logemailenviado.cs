@@ -3,7 +3,6 @@ namespace Repositorio.Entidades.Repositorios
     using System;
     using System.ComponentModel.DataAnnotations;
     using System.ComponentModel.DataAnnotations.Schema;
-    using Repositorio.Util;
     
     
     [Table("logemailenviado", Schema="public")]

@@ -2,7 +2,6 @@ namespace Repositorio.Entidades.Repositorios
 {
     using System.ComponentModel.DataAnnotations;
     using System.ComponentModel.DataAnnotations.Schema;
-    using Repositorio.Util;
     
     
     [Table("logemailenviado_anexo", Schema="public")]

@@ -3,7 +3,6 @@ namespace Repositorio.Entidades.Repositorios
     using System;
     using System.ComponentModel.DataAnnotations;
     using System.ComponentModel.DataAnnotations.Schema;
-    using Repositorio.Util;
     
     
     [Table("loteexportacaoedi_log", Schema="public")]

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Runtime.Serialization.Json;
-using Repositorio.Util;
 
 namespace Repositorio.Entidades.Repositorios
 {

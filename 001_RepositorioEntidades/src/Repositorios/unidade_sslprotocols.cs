@@ -2,7 +2,6 @@ namespace Repositorio.Entidades.Repositorios
 {
     using System.ComponentModel.DataAnnotations;
     using System.ComponentModel.DataAnnotations.Schema;
-    using Repositorio.Util;
 
     [System.ComponentModel.DataAnnotations.Schema.Table("unidade_sslprotocols", Schema = "public")]
     public class unidade_sslprotocols

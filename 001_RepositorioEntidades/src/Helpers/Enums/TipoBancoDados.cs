@@ -1,0 +1,7 @@
+namespace Repositorio.Entidades.Helpers.Enums
+{
+    public enum TipoBancoDados
+    {
+        PostGreSQL
+    }
+}

@@ -1,0 +1,7 @@
+namespace Repositorio.Entidades.IxlaNorWS.Mapas
+{
+    public class Polyline
+    {
+        public string points { get; set; }
+    }
+}

@@ -1,0 +1,6 @@
+namespace Repositorio.Entidades.IxlaNorWS.Mapas
+{
+    public class PontoRoteirizacaoTrajeto
+    {
+    }
+}

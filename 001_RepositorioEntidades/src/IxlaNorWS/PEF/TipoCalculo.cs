@@ -1,0 +1,10 @@
+namespace Repositorio.Entidades.IxlaNorWS.PEF
+{
+    public enum TipoCalculo
+    {
+        percentualmaispedagio,
+        pedagiomaissaldo,
+        pedagiosimsaldonao,
+        pedagionaosaldosim
+    }
+}

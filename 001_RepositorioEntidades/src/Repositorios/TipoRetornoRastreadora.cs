@@ -1,0 +1,6 @@
+namespace Repositorio.Entidades.Repositorios
+{
+    public enum TipoRetornoRastreadora
+    {
+    }
+}
