@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data.Common;
-using System.Data.Entity;
 using System.Diagnostics;
 using System.Linq;
 using System.Text.RegularExpressions;
@@ -14,14 +13,9 @@ using Repositorio.DAL.Repositorios.Base;
 using Repositorio.Entidades.TaltaRix.ProcessarLatromiLogins;
 using Repositorio.Entidades.Funcoes;
 using Repositorio.Entidades.Repositorios;
-using Repositorio.Entidades.Repositorios.Base;
-using Repositorio.Entidades.Views;
-using Repositorio.Registro;
 using Repositorio.Services.Maintenance;
 using Repositorio.Services.Maintenance.Enums;
 using Repositorio.Util;
-using EDITIPOARQUIVO = Repositorio.Entidades.Repositorios.EDITIPOARQUIVO;
-using TIPODOCUMENTO = Repositorio.Entidades.Repositorios.TIPODOCUMENTO;
 
 namespace Repositorio.Services.TaltaRix
 {

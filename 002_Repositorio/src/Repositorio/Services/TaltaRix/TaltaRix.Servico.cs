@@ -1,0 +1,85 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading;
+
+namespace Repositorio.Services.TaltaRix
+{
+    /// <summary>
+    /// Núcleo do serviço TaltaRix: estado lido pelas partes da classe, início e parada dos laços.
+    /// </summary>
+    public partial class TaltaRix
+    {
+        #region Propriedades
+        public volatile bool bNonStop;
+        public string EventoWindowsLog;
+        public string EventoWindowsFonte;
+        public global::Repositorio.Services.Maintenance.TaltaRix ParametroSistema;
+        public string cUrlIxlaNorWS;
+        public int qtdEmailsEnviadosHora;
+        public List<ControleExecucaoThread> ControleExecucaoThreadProcessarImportacao = new List<ControleExecucaoThread>();
+        private readonly List<Thread> _Threads = new List<Thread>();
+        #endregion Propriedades
+
+        public class ControleExecucaoThread
+        {
+            public Thread thrd { get; set; }
+            public string processo { get; set; }
+            public string controle { get; set; }
+        }
+
+        public TaltaRix(string pEventoWindowsLog, string pEventoWindowsFonte)
+        {
+            EventoWindowsLog = pEventoWindowsLog;
+            EventoWindowsFonte = pEventoWindowsFonte;
+            ParametroSistema = new global::Repositorio.Services.Maintenance.TaltaRix(pEventoWindowsLog, pEventoWindowsFonte);
+            cUrlIxlaNorWS = ParametroSistema.UrlIxlaNorWS;
+        }
+
+        #region Início e parada
+        /// <summary>
+        /// Liga o serviço: uma thread por laço ExecutarProcedimento*.
+        /// </summary>
+        public void Iniciar()
+        {
+            bNonStop = true;
+            var _Lacos = new List<ThreadStart>
+            {
+                ExecutarProcedimentoProcessarImportacao,
+                ExecutarProcedimentoProcessarIntegrarCadastroGlobus,
+                ExecutarProcedimentoProcessarLatromiLogins
+            };
+            foreach (var _Laco in _Lacos)
+            {
+                var _Thread = new Thread(_Laco) { IsBackground = true, Name = _Laco.Method.Name };
+                _Threads.Add(_Thread);
+                _Thread.Start();
+            }
+        }
+
+        /// <summary>
+        /// Pede a parada dos laços e espera, até o tempo dado, os que estão em execução.
+        /// </summary>
+        public void Parar(int pEsperaMilissegundos = 5000)
+        {
+            bNonStop = false;
+            var _Limite = DateTime.Now.AddMilliseconds(pEsperaMilissegundos);
+            foreach (var _Thread in _Threads.ToList())
+            {
+                var _Restante = _Limite - DateTime.Now;
+                if (_Restante > TimeSpan.Zero)
+                    _Thread.Join(_Restante);
+            }
+            _Threads.Clear();
+        }
+        #endregion Início e parada
+
+        /// <summary>
+        /// Tempo de espera em milissegundos: pTempoMinutos, ou pPadraoMinutos quando o parâmetro não foi informado.
+        /// </summary>
+        public int BuscaTempoPadrao(int pTempoMinutos, int pPadraoMinutos)
+        {
+            return (pTempoMinutos > 0 ? pTempoMinutos : pPadraoMinutos) * 60 * 1000;
+        }
+    }
+}
