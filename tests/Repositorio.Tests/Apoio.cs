@@ -47,6 +47,18 @@ namespace Repositorio.Tests
                     VALUES ('1', '2', '3', 2, '{0}latromi/web/', '{1}', '{0}telnetointegra/', 'token-teste', 3)", UrlStubs, pChaveLatromi));
         }
 
+        /// <summary>Uma passada do corpo de um laço do TaltaRix, com a transação, o log e a configuração como o laço os prepara.</summary>
+        public static void Passada(Services.TaltaRix.TaltaRix pTaltaRix, System.Action<DAL.Contexto.Transacao, Services.Maintenance.LogIncluir, Entidades.Repositorios.aboutjetclass> pCorpo)
+        {
+            using (var _Transacao = new DAL.Contexto.Transacao())
+            {
+                var _Log = new Services.Maintenance.LogIncluir(Services.Maintenance.Enums.enuCodigoServico.TaltaRix, pTaltaRix.EventoWindowsLog, pTaltaRix.EventoWindowsFonte, _Transacao.getContext());
+                _Transacao.SetProcedureLog(_Log.GravaLog);
+                using (var _Repositorio = new DAL.Repositorios.aboutjetclassRepositorio(_Transacao.getContext()))
+                    pCorpo(_Transacao, _Log, System.Linq.Enumerable.First(_Repositorio.GetAll()));
+            }
+        }
+
         /// <summary>O serviço como o início (Servico) o cria.</summary>
         public static Services.TaltaRix.TaltaRix NovoTaltaRix()
         {

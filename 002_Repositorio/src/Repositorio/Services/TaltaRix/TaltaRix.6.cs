@@ -7,13 +7,10 @@ using Repositorio.DAL.Repositorios;
 using Repositorio.Entidades.TaltaRix;
 using Repositorio.Entidades.TelnetoIntegra.Licenca;
 using Repositorio.Entidades.Repositorios;
-using Repositorio.Services.TaltaRix.EventosMonitoradosEDI.Interface;
-using Repositorio.Services.TaltaRix.PEDIWSEDI;
 using Repositorio.Services.TaltaRix.TelnetoIntegra;
 using Repositorio.Services.Maintenance;
 using Repositorio.Services.Maintenance.Enums;
 using Repositorio.Util;
-using Action = Repositorio.Services.TaltaRix.EventosMonitoradosEDI.Interface.Action;
 
 namespace Repositorio.Services.TaltaRix
 {

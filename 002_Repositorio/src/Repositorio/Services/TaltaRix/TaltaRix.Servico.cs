@@ -28,6 +28,16 @@ namespace Repositorio.Services.TaltaRix
             public string controle { get; set; }
         }
 
+        /// <summary>
+        /// Ações de fnc_exportacaoarquivo_processar_removerarquivo(acao, dias).
+        /// </summary>
+        public enum enumAcaoRemoverArquivo
+        {
+            Exportacaoarquivo_arquivobinario_Enviados_Com_Sucesso = 1,
+            Exportacaoarquivo_arquivobinario_Com_Erro = 2,
+            Preexportacaoarquivo_composicao_arquivo_Com_Erro = 3
+        }
+
         public TaltaRix(string pEventoWindowsLog, string pEventoWindowsFonte)
         {
             EventoWindowsLog = pEventoWindowsLog;
@@ -47,7 +57,10 @@ namespace Repositorio.Services.TaltaRix
             {
                 ExecutarProcedimentoProcessarImportacao,
                 ExecutarProcedimentoProcessarIntegrarCadastroGlobus,
-                ExecutarProcedimentoProcessarLatromiLogins
+                ExecutarProcedimentoProcessarLatromiLogins,
+                ExecutarProcedimentoProcessarQuery,
+                ExecutarProcedimentoRemoverArquivoAntigo,
+                ExecutarProcedimentoProcessarVerificarLicenca
             };
             foreach (var _Laco in _Lacos)
             {
