@@ -1,6 +1,4 @@
 using System;
-using System.Collections.Generic;
-using System.Configuration;
 using System.Diagnostics;
 using System.Linq;
 using Repositorio.DAL.Contexto;
@@ -35,55 +33,6 @@ namespace Repositorio.Services.Maintenance
         private const string PontoSalvamento = "sp_logincluir_logservico";
         private const string RotinaSQL = "SQL";
         #endregion Constantes
-
-        #region Chaves de configuração
-        /// <summary>
-        /// As chaves de appSettings lidas pelos construtores sem chaves explícitas, com o valor usado quando a chave falta:
-        /// só logError vem ligado.
-        /// </summary>
-        private static readonly Dictionary<string, bool> ChavesConfiguracao = new Dictionary<string, bool>
-        {
-            { "logDebug", false },
-            { "logError", true },
-            { "logWarning", false },
-            { "logSQL", false }
-        };
-
-        /// <summary>
-        /// Lê uma chave de log do appSettings do programa em execução ("1", "true", "S" ou "sim" ligam; "0", "false", "N" ou "nao" desligam).
-        /// Chave ausente, vazia ou ilegível: o valor padrão de ChavesConfiguracao.
-        /// </summary>
-        private static bool LerChaveConfiguracao(string pChave)
-        {
-            bool _Padrao = ChavesConfiguracao[pChave];
-            try
-            {
-                string _Valor = ConfigurationManager.AppSettings[pChave];
-                if (string.IsNullOrWhiteSpace(_Valor))
-                    return _Padrao;
-                switch (_Valor.Trim().ToLowerInvariant())
-                {
-                    case "1":
-                    case "true":
-                    case "s":
-                    case "sim":
-                        return true;
-                    case "0":
-                    case "false":
-                    case "n":
-                    case "nao":
-                    case "não":
-                        return false;
-                    default:
-                        return _Padrao;
-                }
-            }
-            catch
-            {
-                return _Padrao;
-            }
-        }
-        #endregion Chaves de configuração
 
         #region Propriedades
         public enuCodigoServico CodigoServico { get; private set; }
@@ -121,10 +70,14 @@ namespace Repositorio.Services.Maintenance
         {
         }
 
-        /// <summary>Grava pelo contexto dado; chaves logDebug, logError, logWarning e logSQL do appSettings do programa.</summary>
+        /// <summary>
+        /// Grava pelo contexto dado; chaves logDebug, logError, logWarning e logSQL do appSettings do programa
+        /// (chave ausente: só logError ligado).
+        /// </summary>
         public LogIncluir(enuCodigoServico pCodigoServico, string pEventoWindowsLog, string pEventoWindowsFonte, ContextoDados pContexto)
             : this(pCodigoServico, pEventoWindowsLog, pEventoWindowsFonte, pContexto, false,
-                   LerChaveConfiguracao("logDebug"), LerChaveConfiguracao("logError"), LerChaveConfiguracao("logWarning"), LerChaveConfiguracao("logSQL"))
+                   ParametroSistemaBase.Ler("logDebug", false), ParametroSistemaBase.Ler("logError", true),
+                   ParametroSistemaBase.Ler("logWarning", false), ParametroSistemaBase.Ler("logSQL", false))
         {
         }
 

@@ -19,7 +19,8 @@ namespace Repositorio.Services.Maintenance
             EventoWindowsFonte = pEventoWindowsFonte;
         }
 
-        protected static T Ler<T>(string pChave, T pPadrao)
+        /// <summary>Valor da chave do appSettings; pPadrao quando ausente ou vazia. Booleanos: "1", "true" ou "S" ligam.</summary>
+        internal static T Ler<T>(string pChave, T pPadrao)
         {
             string _Valor = ConfigurationManager.AppSettings[pChave];
             if (string.IsNullOrWhiteSpace(_Valor))
