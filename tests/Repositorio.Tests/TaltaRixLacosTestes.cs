@@ -66,9 +66,12 @@ namespace Repositorio.Tests
         public void ProcessarImportacao_RemoveThreadsEncerradasDaLista()
         {
             Apoio.Preparar();
+            // os outros laços que o início liga fazem uma passada sem efeito e param, ou nada fazem (base de homologação)
+            Apoio.Valor("UPDATE public.aboutjetclass SET basehomologacao = 1");
             var _TaltaRix = Apoio.NovoTaltaRix();
             _TaltaRix.ParametroSistema.ProcessarLatromiLogins = false;
             _TaltaRix.ParametroSistema.ProcessarIntegrarCadastroGlobus = false;
+            _TaltaRix.ParametroSistema.ProcessarRemoverArquivosAntigos = false;
             var _Encerrada = new Thread(() => { });
             _Encerrada.Start();
             _Encerrada.Join();
