@@ -114,17 +114,7 @@ namespace Repositorio.Services.Maintenance
         {
             var _Registro = NovoRegistro((int)tipolog, (int)CodigoServico, rotina, descricao);
             _Registro.contexto = Juntar(descricaocompleta, string.IsNullOrEmpty(caminho) ? null : "Caminho: " + caminho);
-            _Registro.tipodocumento = tipodocumento;
-            _Registro.grupo = grupo;
-            _Registro.empresa = empresa;
-            _Registro.filial = filial;
-            _Registro.unidade = unidade;
-            _Registro.diferenciadornumero = diferenciador;
-            _Registro.serie = serie;
-            _Registro.numerosequencia = numero;
-            _Registro.chaveacesso = chaveacesso;
-            _Registro.dtemissao = dataemissao;
-            _Registro.cnpjcpfcodigoemissor = codigooperador.HasValue ? codigooperador.Value.ToString() : null;
+            PreencherDocumento(_Registro, tipodocumento, grupo, empresa, filial, unidade, diferenciador, serie, numero, chaveacesso, dataemissao, codigooperador);
             Registrar(_Registro, exception, eventoWindowsLog, eventoWindowsFonte, true, null, null);
         }
 
@@ -160,14 +150,7 @@ namespace Repositorio.Services.Maintenance
                               int? diferenciadornumero = null, int? serie = null, long? numero = null)
         {
             var _Registro = NovoRegistro((int)tipolog, (int)CodigoServico, rotina, descricao);
-            _Registro.tipodocumento = codigoeventolog;
-            _Registro.grupo = grupo;
-            _Registro.empresa = empresa;
-            _Registro.filial = filial;
-            _Registro.unidade = unidade;
-            _Registro.diferenciadornumero = diferenciadornumero;
-            _Registro.serie = serie;
-            _Registro.numerosequencia = numero;
+            PreencherDocumento(_Registro, codigoeventolog, grupo, empresa, filial, unidade, diferenciadornumero, serie, numero, null, null, null);
             Registrar(_Registro, null, null, null, true, null, null);
         }
         #endregion GravarLog
@@ -243,6 +226,24 @@ namespace Repositorio.Services.Maintenance
             };
         }
 
+        /// <summary>Os dados do documento do registro; codigooperador vai para cnpjcpfcodigoemissor.</summary>
+        private static void PreencherDocumento(logservico pRegistro, int? pTipoDocumento, int? pGrupo, int? pEmpresa, int? pFilial,
+                                               int? pUnidade, int? pDiferenciador, int? pSerie, long? pNumero, string pChaveAcesso,
+                                               DateTime? pDataEmissao, long? pCodigoOperador)
+        {
+            pRegistro.tipodocumento = pTipoDocumento;
+            pRegistro.grupo = pGrupo;
+            pRegistro.empresa = pEmpresa;
+            pRegistro.filial = pFilial;
+            pRegistro.unidade = pUnidade;
+            pRegistro.diferenciadornumero = pDiferenciador;
+            pRegistro.serie = pSerie;
+            pRegistro.numerosequencia = pNumero;
+            pRegistro.chaveacesso = pChaveAcesso;
+            pRegistro.dtemissao = pDataEmissao;
+            pRegistro.cnpjcpfcodigoemissor = pCodigoOperador.HasValue ? pCodigoOperador.Value.ToString() : null;
+        }
+
         private void GravarDocumentoAutomatico(int pTipoLog, int pServico, long pCodigoLogServico, Enum pRotinaEmissao, string pRotina,
                                                string pDescricao, Exception pException, long? pCodigoOperador, int? pTipoDocumento,
                                                int? pGrupo, int? pEmpresa, int? pFilial, int? pUnidade, int? pDiferenciador, int? pSerie,
@@ -250,17 +251,7 @@ namespace Repositorio.Services.Maintenance
         {
             var _Registro = NovoRegistro(pTipoLog, pServico, pRotina, pDescricao);
             _Registro.contexto = pRotinaEmissao == null ? null : "Rotina de emissão automática: " + pRotinaEmissao;
-            _Registro.tipodocumento = pTipoDocumento;
-            _Registro.grupo = pGrupo;
-            _Registro.empresa = pEmpresa;
-            _Registro.filial = pFilial;
-            _Registro.unidade = pUnidade;
-            _Registro.diferenciadornumero = pDiferenciador;
-            _Registro.serie = pSerie;
-            _Registro.numerosequencia = pNumero;
-            _Registro.chaveacesso = pChaveAcesso;
-            _Registro.dtemissao = pDataEmissao;
-            _Registro.cnpjcpfcodigoemissor = pCodigoOperador.HasValue ? pCodigoOperador.Value.ToString() : null;
+            PreencherDocumento(_Registro, pTipoDocumento, pGrupo, pEmpresa, pFilial, pUnidade, pDiferenciador, pSerie, pNumero, pChaveAcesso, pDataEmissao, pCodigoOperador);
             _Registro.seq_gerardocumentoautomatico = pCodigoLogServico > 0 ? (long?)pCodigoLogServico : null;
             Registrar(_Registro, pException, null, null, true, null, null);
         }
