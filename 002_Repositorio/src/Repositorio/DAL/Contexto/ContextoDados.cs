@@ -41,9 +41,10 @@ namespace Repositorio.DAL.Contexto
             using (var _Comando = _Transacao.CriarComando(TrocarMarcadores(pSql, pParametros), pParametros))
             using (var _Leitor = _Comando.ExecuteReader())
             {
+                var _Ler = Mapeamento.Leitor<T>();
                 var _Lista = new List<T>();
                 while (_Leitor.Read())
-                    _Lista.Add(Mapeamento.LerLinha<T>(_Leitor));
+                    _Lista.Add(_Ler(_Leitor));
                 return _Lista;
             }
         }

@@ -27,10 +27,16 @@ namespace Repositorio.DAL.Contexto
                 .ToList();
         }
 
-        internal static string NomeColuna(PropertyInfo pPropriedade)
+        /// <summary>Nome da coluna em minúsculas: o do [Column(Name)], senão o da propriedade.</summary>
+        private static string NomeSimples(PropertyInfo pPropriedade)
         {
             var _Coluna = pPropriedade.GetCustomAttribute<ColumnAttribute>();
-            return "\"" + ((_Coluna != null && !string.IsNullOrEmpty(_Coluna.Name)) ? _Coluna.Name : pPropriedade.Name).ToLower() + "\"";
+            return ((_Coluna != null && !string.IsNullOrEmpty(_Coluna.Name)) ? _Coluna.Name : pPropriedade.Name).ToLower();
+        }
+
+        internal static string NomeColuna(PropertyInfo pPropriedade)
+        {
+            return "\"" + NomeSimples(pPropriedade) + "\"";
         }
 
         internal static List<PropertyInfo> Chaves(Type pTipo)
@@ -81,22 +87,32 @@ namespace Repositorio.DAL.Contexto
             return pValor;
         }
 
-        internal static T LerLinha<T>(IDataRecord pLinha)
+        /// <summary>
+        /// Leitor de linhas para T, montado uma vez por consulta: um tipo simples lê a primeira coluna; uma classe
+        /// recebe cada coluna na propriedade de mesmo nome.
+        /// </summary>
+        internal static Func<IDataRecord, T> Leitor<T>()
         {
             if (TipoSimples(typeof(T)))
-                return (T)Converter(pLinha.GetValue(0), typeof(T));
+                return pLinha => (T)Converter(pLinha.GetValue(0), typeof(T));
 
-            var _Objeto = Activator.CreateInstance<T>();
-            var _Propriedades = Colunas(typeof(T)).ToDictionary(p => p.Name.ToLower(), p => p);
-            foreach (var _Coluna in Colunas(typeof(T)).Where(p => p.GetCustomAttribute<ColumnAttribute>() != null && !string.IsNullOrEmpty(p.GetCustomAttribute<ColumnAttribute>().Name)))
-                _Propriedades[_Coluna.GetCustomAttribute<ColumnAttribute>().Name.ToLower()] = _Coluna;
-            for (int i = 0; i < pLinha.FieldCount; i++)
+            var _Propriedades = new Dictionary<string, PropertyInfo>();
+            foreach (var _Propriedade in Colunas(typeof(T)))
             {
-                PropertyInfo _Propriedade;
-                if (_Propriedades.TryGetValue(pLinha.GetName(i).ToLower(), out _Propriedade))
-                    _Propriedade.SetValue(_Objeto, Converter(pLinha.GetValue(i), _Propriedade.PropertyType));
+                _Propriedades[_Propriedade.Name.ToLower()] = _Propriedade;
+                _Propriedades[NomeSimples(_Propriedade)] = _Propriedade;
             }
-            return _Objeto;
+            return pLinha =>
+            {
+                var _Objeto = Activator.CreateInstance<T>();
+                for (int i = 0; i < pLinha.FieldCount; i++)
+                {
+                    PropertyInfo _Propriedade;
+                    if (_Propriedades.TryGetValue(pLinha.GetName(i).ToLower(), out _Propriedade))
+                        _Propriedade.SetValue(_Objeto, Converter(pLinha.GetValue(i), _Propriedade.PropertyType));
+                }
+                return _Objeto;
+            };
         }
     }
 }
