@@ -30,6 +30,8 @@ namespace Repositorio.Services.TaltaRix
                 string _MacAddress = NetworkInterface.GetAllNetworkInterfaces()
                     .Select(x => x.GetPhysicalAddress().ToString())
                     .FirstOrDefault(x => !string.IsNullOrEmpty(x) && x.Trim('0').Length > 0);
+                var _TelnetoIntegra = new TelnetoIntegra.TelnetoIntegra();
+                var _Serializador = new JavaScriptSerializer();
 
                 using (var _RepositorioLicenca = new produtodistribuicao_licencaRepositorio(pTransacao.getContext()))
                 using (var _RepositorioFilial = new filialRepositorio(pTransacao.getContext()))
@@ -55,11 +57,11 @@ namespace Repositorio.Services.TaltaRix
                                     macaddress = _MacAddress,
                                     dtval = _Licenca.validade.Value
                                 };
-                                var _Retorno = new TelnetoIntegra.TelnetoIntegra().TransmitirTelnetoIntegra(_Url, pAbout.tokenpraxiointegra, _Token);
+                                var _Retorno = _TelnetoIntegra.TransmitirTelnetoIntegra(_Url, pAbout.tokenpraxiointegra, _Token);
                                 if (_Retorno.erro)
                                     throw new Exception("Erro WSTelnetoIntegra");
 
-                                _Status = new JavaScriptSerializer().Deserialize<retStatusTokenLicenca>(_Retorno.jsonRetorno);
+                                _Status = _Serializador.Deserialize<retStatusTokenLicenca>(_Retorno.jsonRetorno);
                                 if (_Status.erro)
                                     throw new Exception("Erro Validar o token da licença. " + _Status.mensagem);
                             }
