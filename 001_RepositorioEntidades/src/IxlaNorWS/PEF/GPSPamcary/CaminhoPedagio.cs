@@ -1,0 +1,7 @@
+namespace Repositorio.Entidades.IxlaNorWS.PEF.GPSPamcary
+{
+    public enum CaminhoPedagio
+    {
+        MAIS_BARATO = 1
+    }
+}

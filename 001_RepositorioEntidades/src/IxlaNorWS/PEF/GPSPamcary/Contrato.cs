@@ -1,0 +1,7 @@
+namespace Repositorio.Entidades.IxlaNorWS.PEF.GPSPamcary
+{
+    public class Contrato
+    {
+        public long numero { get; set; }
+    }
+}

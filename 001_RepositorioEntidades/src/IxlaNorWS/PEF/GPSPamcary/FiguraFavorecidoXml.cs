@@ -1,0 +1,7 @@
+namespace Repositorio.Entidades.IxlaNorWS.PEF.GPSPamcary
+{
+    public enum FiguraFavorecidoXml
+    {
+        ADIANTAMENTO = 1
+    }
+}

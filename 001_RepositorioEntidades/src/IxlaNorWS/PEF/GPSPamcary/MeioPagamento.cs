@@ -1,0 +1,8 @@
+namespace Repositorio.Entidades.IxlaNorWS.PEF.GPSPamcary
+{
+    public enum MeioPagamento
+    {
+        CARTAO = 1,
+        CONTA = 2
+    }
+}

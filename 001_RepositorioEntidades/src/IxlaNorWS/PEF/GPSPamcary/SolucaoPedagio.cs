@@ -1,0 +1,7 @@
+namespace Repositorio.Entidades.IxlaNorWS.PEF.GPSPamcary
+{
+    public enum SolucaoPedagio
+    {
+        EXTRATTA = 1
+    }
+}

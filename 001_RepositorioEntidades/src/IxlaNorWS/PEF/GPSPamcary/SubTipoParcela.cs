@@ -1,0 +1,9 @@
+namespace Repositorio.Entidades.IxlaNorWS.PEF.GPSPamcary
+{
+    public enum SubTipoParcela
+    {
+        ADIANTAMENTO = 1,
+        SALDOMAISPEDAGIO = 2,
+        PEDAGIOMAISSALDO = 3
+    }
+}

@@ -1,0 +1,8 @@
+namespace Repositorio.Entidades.IxlaNorWS.PEF.GPSPamcary
+{
+    public class Telefone
+    {
+        public string ddd { get; set; }
+        public string numero { get; set; }
+    }
+}
