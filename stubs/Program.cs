@@ -176,7 +176,10 @@ namespace Stubs
             {
                 new LatromiLcpManager(),
                 new GlobusCadastro(),
-                new TelnetoIntegraServico()
+                new TelnetoIntegraServico(),
+                new PefEdiws(),
+                new GpsPamcary(),
+                new ExtrattaServico()
             };
         }
 

@@ -22,5 +22,9 @@ namespace Repositorio.Entidades.Repositorios
         public decimal valor { get; set; }
         public DateTime? dtvencimento { get; set; }
         public int? usuariomark { get; set; }
+        public int? tipoparcelapef { get; set; }
+        public int? tipocalculopef { get; set; }
+        public int? situacaopef { get; set; }
+        public string situacaopefadministradora { get; set; }
     }
 }

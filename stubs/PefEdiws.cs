@@ -1,0 +1,220 @@
+// Stand-in (substituto) do serviço SOAP EDIWS de PEF (DrateVio/EDIWS/PEF.asmx, document/literal, namespace DrateVio),
+// chamado pelo cliente Services.WS.PEF.PEF que Repositorio.Services.IxlaNorWS.PEF.PEF usa.
+// Não é o serviço real: guarda em memória os contratos de frete e adiantamentos enviados, as parcelas (semeadas por
+// POST _parcelas com [{grupo, empresa, filial, unidade, sequencia, usuarioMark}]), as rotas e as tags, e responde a
+// situação de cada um; uma operação sobre o que não existe (ou numa situação que não a permite) volta Sucesso = false,
+// SituacaoEnvio 2. GET _contratos e _parcelas mostram o estado; POST _contratos {"g/e/seq": "PENDENTE"} semeia contratos.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Xml.Linq;
+
+namespace Stubs
+{
+    public class PefEdiws : IServicoStub
+    {
+        #region Atributos
+        private static readonly XNamespace Soap = "http://schemas.xmlsoap.org/soap/envelope/";
+        private static readonly XNamespace Ns = "DrateVio";
+        /// <summary>Contratos de frete e adiantamentos avulsos, por "grupo/empresa/sequenciaPEF": situação.</summary>
+        private readonly Dictionary<string, string> contratos = new Dictionary<string, string>();
+        private readonly Dictionary<string, Dictionary<string, object>> parcelas = new Dictionary<string, Dictionary<string, object>>();
+        private readonly HashSet<string> rotas = new HashSet<string>();
+        /// <summary>Tags aderidas: número da tag -> placa.</summary>
+        private readonly Dictionary<string, string> tags = new Dictionary<string, string>();
+        #endregion Atributos
+
+        public string prefixo { get { return "/DrateVio/EDIWS/PEF.asmx"; } }
+
+        #region Atender
+        public void Atender(Requisicao pRequisicao, string pCaminho)
+        {
+            if (pCaminho == "_contratos")
+            {
+                if (pRequisicao.metodo == "POST")
+                    foreach (var _Semeado in pRequisicao.CorpoJson() ?? new Dictionary<string, object>()) contratos[_Semeado.Key] = Convert.ToString(_Semeado.Value);
+                pRequisicao.Responder(200, contratos);
+                return;
+            }
+            if (pCaminho == "_parcelas")
+            {
+                if (pRequisicao.metodo == "GET")
+                {
+                    pRequisicao.Responder(200, parcelas.Values.ToList());
+                    return;
+                }
+                foreach (Dictionary<string, object> _Semeada in ((System.Collections.IList)Requisicao.Json.DeserializeObject(pRequisicao.corpo)))
+                {
+                    _Semeada["situacao"] = 1;
+                    parcelas[Chave(_Semeada["grupo"], _Semeada["empresa"], _Semeada["filial"], _Semeada["unidade"], _Semeada["sequencia"])] = _Semeada;
+                }
+                pRequisicao.Responder(200, new { parcelas = parcelas.Count });
+                return;
+            }
+            if (pCaminho.Length > 0 || !pRequisicao.ExigirMetodo("POST"))
+            {
+                if (pCaminho.Length > 0) pRequisicao.NaoEncontrado();
+                return;
+            }
+
+            XElement _Operacao;
+            try
+            {
+                _Operacao = XDocument.Parse(pRequisicao.corpo).Root.Element(Soap + "Body").Elements().First();
+            }
+            catch (Exception _Excecao)
+            {
+                Falha(pRequisicao, "Envelope SOAP inválido: " + _Excecao.Message);
+                return;
+            }
+            Func<string, string> _P = n => (string)_Operacao.Element(Ns + n);
+            string _Nome = _Operacao.Name.LocalName;
+            string _Contrato = Chave(_P("pGrupo"), _P("pEmpresa"), _P("pSequenciaPEF"));
+            string _Unidade = Chave(_P("pGrupo"), _P("pEmpresa"), _P("pFilial"), _P("pUnidade"));
+            string _Parcela = _Unidade + "/" + _P("pSequencia");
+            object _Resultado;
+            switch (_Nome)
+            {
+                case "EnviarContratoFrete": _Resultado = MudarContrato(_Contrato, "ENVIADO", null, "CANCELADO"); break;
+                case "EnviarPagamentoAvulso": _Resultado = MudarContrato(_Contrato, "ADIANTAMENTO", null, "CANCELADO"); break;
+                case "CancelarContratoFrete":
+                    _Resultado = string.IsNullOrWhiteSpace(_P("pMotivoCancelamento")) ? Retorno(false, "Motivo do cancelamento não informado.")
+                                 : MudarContrato(_Contrato, "CANCELADO", new[] { "ENVIADO", "LIBERADO", "INTERROMPIDO", "PENDENTE" }); break;
+                case "InterromperContratoFrete":
+                    _Resultado = string.IsNullOrWhiteSpace(_P("pMotivoInterromper")) ? Retorno(false, "Motivo da interrupção não informado.")
+                                 : MudarContrato(_Contrato, "INTERROMPIDO", new[] { "ENVIADO", "LIBERADO" }); break;
+                case "LiberarViagemContratoFrete": _Resultado = MudarContrato(_Contrato, "LIBERADO", new[] { "ENVIADO" }); break;
+                case "EncerrarContratoFrete": _Resultado = MudarContrato(_Contrato, "ENCERRADO", new[] { "ENVIADO", "LIBERADO", "INTERROMPIDO" }); break;
+                case "ConsultarContratoFrete":
+                case "AtualizarContratoFrete":
+                case "RetificarContratoFrete":
+                case "AlterarValoresContratoFrete":
+                    _Resultado = MudarContrato(_Contrato, null, new[] { "ENVIADO", "LIBERADO", "INTERROMPIDO", "ADIANTAMENTO" }); break;
+                case "ContratoFretePDF":
+                    _Resultado = !contratos.ContainsKey(_Contrato) ? Retorno(false, "Contrato de frete " + _Contrato + " não encontrado.")
+                                 : Retorno(true, string.Format("PDF do contrato de frete {0} ({1}), documento de viagem {2}.", _Contrato, contratos[_Contrato], _P("pDocumentoViagem"))); break;
+                case "EnviarContratosFretePendentes":
+                    _Resultado = contratos.Where(c => c.Key.StartsWith(Chave(_P("pGrupo"), _P("pEmpresa")) + "/") && c.Value == "PENDENTE").ToList()
+                                 .Select(c => MudarContrato(c.Key, "ENVIADO", new[] { "PENDENTE" })).ToList(); break;
+                case "ImportarOperacao":
+                case "ImportarConciliacaoFinanceira":
+                    int _Quantidade = contratos.Keys.Count(c => c.StartsWith(Chave(_P("pGrupo"), _P("pEmpresa")) + "/"));
+                    _Resultado = Retorno(true, string.Format("{0}: {1} operação(ões) da administradora {2}{3}.", _Nome, _Quantidade, _P("pAdministradoraPEF"),
+                                 _P("pDataConsulta") == null ? "" : " em " + _P("pDataConsulta").Substring(0, 10))); break;
+                case "AlterarSituacaoParcela": _Resultado = MudarParcela(_Parcela, int.Parse(_P("pSituacaoParcela")), null); break;
+                case "PagarParcela": _Resultado = MudarParcela(_Parcela, 4, new[] { 1, 2 }); break;
+                case "ConsultarSituacaoParcela":
+                case "AtualizarSituacaoParcela": _Resultado = MudarParcela(_Parcela, 0, null); break;
+                case "PagarParcelasMarcadas":
+                    _Resultado = parcelas.Where(p => p.Key.StartsWith(_Unidade + "/") && Convert.ToString(p.Value["usuarioMark"]) == _P("pUsuarioMark")).ToList()
+                                 .Select(p => MudarParcela(p.Key, 4, new[] { 1, 2 })).ToList(); break;
+                case "AtualizarSituacaoParacelasEmProcessamento":
+                    _Resultado = parcelas.Where(p => p.Key.StartsWith(_Unidade + "/") && (int)p.Value["situacao"] == 3).ToList()
+                                 .Select(p => MudarParcela(p.Key, 4, new[] { 3 })).ToList(); break;
+                case "VerificaStatusParcelaAdiantamentosEfetivados":
+                    _Resultado = Retorno(true, string.Format("{0} parcela(s) paga(s) na unidade {1}.", parcelas.Count(p => p.Key.StartsWith(_Unidade + "/") && (int)p.Value["situacao"] == 4), _Unidade)); break;
+                case "IncluirRota":
+                    rotas.Add(_P("pAdministradora") + "/" + _P("pTrajeto"));
+                    _Resultado = new XElement[0]; break;
+                case "BuscarValorValePedagio":
+                    if (!rotas.Contains(_P("pAdministradora") + "/" + _P("pTrajeto")))
+                    {
+                        Falha(pRequisicao, string.Format("Trajeto {0} não incluído na administradora {1}.", _P("pTrajeto"), _P("pAdministradora")));
+                        return;
+                    }
+                    _Resultado = new XElement[0]; break;
+                case "ConsultarRNTRC":
+                    if (string.IsNullOrWhiteSpace(_P("pCodigoCadastro")))
+                    {
+                        Falha(pRequisicao, "Cadastro não informado.");
+                        return;
+                    }
+                    _Resultado = new XElement[0]; break;
+                case "IncluirAdesaoTagPedagio":
+                case "ConsultarTagPedagio":
+                    string _Placa;
+                    bool _Existe = tags.TryGetValue(_P("pNumeroTag") ?? "", out _Placa);
+                    if (_Nome == "IncluirAdesaoTagPedagio" && (!_Existe || _Placa == _P("pPlaca")))
+                        tags[_P("pNumeroTag") ?? ""] = _P("pPlaca");
+                    else if (!_Existe || _Placa != _P("pPlaca"))
+                    {
+                        Falha(pRequisicao, string.Format("Tag {0} {1}.", _P("pNumeroTag"), _Existe ? "aderida à placa " + _Placa : "não aderida"));
+                        return;
+                    }
+                    _Resultado = new XElement[0]; break;
+                default:
+                    Falha(pRequisicao, "Operação desconhecida: " + _Nome);
+                    return;
+            }
+            XElement _Result = new XElement(Ns + (_Nome + "Result"));
+            if (_Resultado is IEnumerable<XElement[]>)
+                _Result.Add(((IEnumerable<XElement[]>)_Resultado).Select(r => new XElement(Ns + "RetornoWSDrateVio", r)));
+            else
+                _Result.Add(_Resultado);
+            Responder(pRequisicao, 200, new XElement(Ns + (_Nome + "Response"), _Result));
+        }
+        #endregion Atender
+
+        #region Métodos Privados
+        private static string Chave(params object[] pPartes)
+        {
+            return string.Join("/", pPartes.Select(p => Convert.ToString(p)));
+        }
+
+        private static XElement[] Retorno(bool pSucesso, string pMensagem, string pParcela = null, object pSituacao = null)
+        {
+            var _Campos = new List<XElement>
+            {
+                new XElement(Ns + "Sucesso", pSucesso ? "true" : "false"),
+                new XElement(Ns + "SituacaoEnvio", pSucesso ? "1" : "2"),
+                new XElement(Ns + "MensagemCompleta", pMensagem)
+            };
+            if (pParcela != null)
+            {
+                string[] _Partes = pParcela.Split('/');
+                string[] _Nomes = { "GrupoParcela", "EmpresaParcela", "FilialParcela", "UnidadeParcela", "SequenciaParcela" };
+                for (int i = 0; i < _Nomes.Length; i++) _Campos.Add(new XElement(Ns + _Nomes[i], _Partes[i]));
+            }
+            if (pSituacao != null) _Campos.Add(new XElement(Ns + "CodigoSituacaoAdministradora", pSituacao));
+            return _Campos.ToArray();
+        }
+
+        /// <summary>
+        /// Passa o contrato para pNova (null: só informa a situação) se a situação atual está em pPermitidas
+        /// (null: o contrato não pode existir, ou só pode estar em pRefazer).
+        /// </summary>
+        private XElement[] MudarContrato(string pContrato, string pNova, string[] pPermitidas, string pRefazer = null)
+        {
+            string _Atual;
+            bool _Existe = contratos.TryGetValue(pContrato, out _Atual);
+            if (pPermitidas == null ? (_Existe && _Atual != pRefazer) : (!_Existe || !pPermitidas.Contains(_Atual)))
+                return Retorno(false, string.Format("Contrato de frete {0} {1}.", pContrato, _Existe ? "está " + _Atual : "não encontrado"));
+            if (pNova != null) contratos[pContrato] = pNova;
+            return Retorno(true, string.Format("Contrato de frete {0}: {1}.", pContrato, contratos[pContrato]));
+        }
+
+        /// <summary>Situações da parcela: 1 aberta, 2 liberada, 3 em processamento, 4 paga. pNova 0 só informa.</summary>
+        private XElement[] MudarParcela(string pParcela, int pNova, int[] pPermitidas)
+        {
+            Dictionary<string, object> _Parcela;
+            if (!parcelas.TryGetValue(pParcela, out _Parcela))
+                return Retorno(false, "Parcela " + pParcela + " não encontrada.", pParcela);
+            if (pPermitidas != null && !pPermitidas.Contains((int)_Parcela["situacao"]))
+                return Retorno(false, string.Format("Parcela {0} na situação {1}.", pParcela, _Parcela["situacao"]), pParcela, _Parcela["situacao"]);
+            if (pNova != 0) _Parcela["situacao"] = pNova;
+            return Retorno(true, string.Format("Parcela {0} na situação {1}.", pParcela, _Parcela["situacao"]), pParcela, _Parcela["situacao"]);
+        }
+
+        private static void Falha(Requisicao pRequisicao, string pMensagem)
+        {
+            Responder(pRequisicao, 500, new XElement(Soap + "Fault", new XElement("faultcode", "soap:Server"), new XElement("faultstring", pMensagem)));
+        }
+
+        private static void Responder(Requisicao pRequisicao, int pStatus, XElement pCorpo)
+        {
+            var _Envelope = new XElement(Soap + "Envelope", new XAttribute(XNamespace.Xmlns + "soap", Soap.NamespaceName), new XElement(Soap + "Body", pCorpo));
+            pRequisicao.ResponderTexto(pStatus, "<?xml version=\"1.0\" encoding=\"utf-8\"?>" + _Envelope.ToString(SaveOptions.DisableFormatting), "text/xml; charset=utf-8");
+        }
+        #endregion Métodos Privados
+    }
+}
