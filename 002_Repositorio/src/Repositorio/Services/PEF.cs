@@ -346,7 +346,7 @@ namespace Repositorio.Services
                     }
                     catch (Exception ex)
                     {
-                        log.GravarLog(Maintenance.Enums.enuTipoLog.Error, ToString() + ".ImportarOperacao", ex, true, EventoWindowsLog, EventoWindowsFonte);
+                        log.GravarLog(Maintenance.Enums.enuTipoLog.Error, ToString() + ".ImportarConciliacaoFinanceira", ex, true, EventoWindowsLog, EventoWindowsFonte);
 
                         string ExMessage = ex.Message == null ? "" : ex.Message.ToString();
                         string ExInnerException = ex.InnerException == null ? "" : ex.InnerException.ToString();
