@@ -54,9 +54,10 @@ namespace Repositorio.DAL.Repositorios.Base
         #endregion Consultas
 
         #region Alterações
-        public void Adicionar(T pEntidade)
+        public T Adicionar(T pEntidade)
         {
             _Pendentes.Add(() => Inserir(pEntidade));
+            return pEntidade;
         }
 
         public void Atualizar(T pEntidade, params string[] pColunas)

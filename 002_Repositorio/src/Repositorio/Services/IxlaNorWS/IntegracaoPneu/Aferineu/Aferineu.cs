@@ -1,17 +1,13 @@
-using DrateVio.Tools.Helpers;
 using Newtonsoft.Json;
-using Repositorio.DAL.Classes;
 using Repositorio.DAL.Contexto;
 using Repositorio.DAL.Funcoes;
 using Repositorio.DAL.Repositorios;
-using Repositorio.Entidades.IxlaNorWS.ComparaNota;
 using Repositorio.Entidades.IxlaNorWS.IntegracaoPneu;
 using Repositorio.Entidades.IxlaNorWS.IntegracaoPneu.Aferineu;
 using Repositorio.Entidades.Funcoes;
 using Repositorio.Entidades.Helpers.IxlaNorWS.IntegracaoPneu;
 using Repositorio.Entidades.Helpers.Enums.IntegracaoPneu;
 using Repositorio.Entidades.Repositorios;
-using Repositorio.Services.Administrativo;
 using Repositorio.Services.Maintenance;
 using System;
 using System.Collections.Generic;
