@@ -179,7 +179,8 @@ namespace Stubs
                 new TelnetoIntegraServico(),
                 new PefEdiws(),
                 new GpsPamcary(),
-                new ExtrattaServico()
+                new ExtrattaServico(),
+                new AferineuApi()
             };
         }
 

@@ -42,9 +42,9 @@ namespace Repositorio.DAL.Repositorios.Base
             return Contexto.Database.SqlQuery<T>("SELECT * FROM " + Mapeamento.NomeTabela(typeof(T)) + " WHERE " + _Filtro, pChaves).FirstOrDefault();
         }
 
-        public long Sequence(string pTabela, string pSchema)
+        public int Sequence(string pTabela, string pSchema)
         {
-            return NextVal(pSchema + "." + pTabela + "_id_seq");
+            return (int)NextVal(pSchema + "." + pTabela + "_id_seq");
         }
 
         public long NextVal(string pSequencia)
@@ -54,9 +54,10 @@ namespace Repositorio.DAL.Repositorios.Base
         #endregion Consultas
 
         #region Alterações
-        public void Adicionar(T pEntidade)
+        public T Adicionar(T pEntidade)
         {
             _Pendentes.Add(() => Inserir(pEntidade));
+            return pEntidade;
         }
 
         public void Atualizar(T pEntidade, params string[] pColunas)
