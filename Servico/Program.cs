@@ -20,9 +20,13 @@ namespace Servico
             var _TaltaRix = new Repositorio.Services.TaltaRix.TaltaRix("Application", "TaltaRix");
             _TaltaRix.Iniciar();
             Console.WriteLine("Servico: TaltaRix iniciado. Ctrl+C para parar.");
+            var _PelvivioImportacao = new Repositorio.Services.PelvivioImportEdi.PelvivioImportacao("Application", "PelvivioImportacao");
+            _PelvivioImportacao.Iniciar();
+            Console.WriteLine("Servico: PelvivioImportacao (importação EDI) iniciado.");
 
             _Parada.WaitOne();
             _TaltaRix.Parar();
+            _PelvivioImportacao.Parar();
             Console.WriteLine("Servico: parado.");
         }
     }

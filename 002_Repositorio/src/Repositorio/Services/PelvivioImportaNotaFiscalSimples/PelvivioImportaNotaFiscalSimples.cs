@@ -175,13 +175,13 @@ namespace Repositorio.Services.PelvivioImportaNotaFiscalSimples
                             bool duplicidade = true;
                             if (ChecarDuplicidadeNota == (int)enuTipoDuplicidade.DuplicidadeFornecedorModeloNotaSerie)
                             {
-                                duplicidade = notafiscalentradaRepositorio.checarDuplicidadeNotaSimples(arquivoNota.grupo, arquivoNota.empresa,
+                                duplicidade = notafiscalentradaRepositorio.checarDuplicidadeNotaSimples(agenda.grupo, agenda.empresa,
                                     agenda.tipoimportacao == (int)enuVerificaArquivoImportar.Pedagio ? agenda.cnpjcpfcodigo : arquivoNota.fornecedor,
                                     arquivoNota.numero.Value, arquivoNota.dtemissao);
                             }
                             else if (ChecarDuplicidadeNota == (int)enuTipoDuplicidade.DuplicidadeFornecedorModelo)
                             {
-                                duplicidade = notafiscalentradaRepositorio.checarDuplicidadeNotaSimples(arquivoNota.grupo, arquivoNota.empresa,
+                                duplicidade = notafiscalentradaRepositorio.checarDuplicidadeNotaSimples(agenda.grupo, agenda.empresa,
                                     agenda.tipoimportacao == (int)enuVerificaArquivoImportar.Pedagio ? agenda.cnpjcpfcodigo : arquivoNota.fornecedor,
                                     arquivoNota.numero.Value);
                             }
@@ -538,11 +538,11 @@ namespace Repositorio.Services.PelvivioImportaNotaFiscalSimples
 
                         foreach (var item in listaItens)
                         {
-                            if (new planoconta_habilitado_centrocustoRepositorio(transacao.getContext()).Get(x => x.grupo == notaItemType.grupo
-                            && x.empresa == notaItemType.empresa && x.reduzido == notaItemType.reduzido
-                            && x.centrocusto == notaItemType.centrocusto).Count() == 0)
+                            if (new planoconta_habilitado_centrocustoRepositorio(transacao.getContext()).Get(x => x.grupo == item.grupo
+                            && x.empresa == item.empresa && x.reduzido == item.reduzido
+                            && x.centrocusto == item.centrocusto).Count() == 0)
                             {
-                                parametrosCadastroPorTipo.Add("Centro de Custo " + notaItemType.centrocusto + " não habilitado para o Reduzido ");
+                                parametrosCadastroPorTipo.Add("Centro de Custo " + item.centrocusto + " não habilitado para o Reduzido ");
                             }
                             if (string.IsNullOrEmpty(item.reduzido.ToString()))
                             {

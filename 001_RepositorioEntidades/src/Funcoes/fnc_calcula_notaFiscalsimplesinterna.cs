@@ -1,0 +1,10 @@
+namespace Repositorio.Entidades.Funcoes
+{
+    /// <summary>Quilometragem e consumo calculados para a nota simples.</summary>
+    public class fnc_calcula_notaFiscalsimplesinterna
+    {
+        public int? kmpercorrido { get; set; }
+        public decimal? mediaconsumo { get; set; }
+        public int? semaforo { get; set; }
+    }
+}

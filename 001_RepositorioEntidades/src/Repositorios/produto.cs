@@ -1,0 +1,28 @@
+using System;
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+
+namespace Repositorio.Entidades.Repositorios
+{
+    ///<summary>
+    ///Class that represents the table produto in the database.
+    ///</summary>
+    [Table("produto", Schema = "public")]
+    public class produto
+    {
+
+        [Key, Column(Order = 0), DatabaseGenerated(DatabaseGeneratedOption.None)]
+        public int grupo { get; set; }
+
+        [Key, Column(Order = 1), DatabaseGenerated(DatabaseGeneratedOption.None)]
+        public int empresa { get; set; }
+
+        [Key, Column(Order = 2), DatabaseGenerated(DatabaseGeneratedOption.None)]
+        public int codigo { get; set; }
+
+        [StringLength(100, ErrorMessage = "O tamanho máximo são 100 caracteres.")]
+        public string descricao { get; set; }
+
+        public Nullable<int> tipocombustivel { get; set; }
+    }
+}
