@@ -257,7 +257,6 @@ CREATE TABLE IF NOT EXISTS public.produto
     grupo integer NOT NULL,
     empresa integer NOT NULL,
     codigo integer NOT NULL,
-    descricao varchar(100),
     tipocombustivel integer,
     CONSTRAINT pk_produto PRIMARY KEY (grupo, empresa, codigo)
 );

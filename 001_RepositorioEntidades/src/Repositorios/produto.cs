@@ -20,9 +20,6 @@ namespace Repositorio.Entidades.Repositorios
         [Key, Column(Order = 2), DatabaseGenerated(DatabaseGeneratedOption.None)]
         public int codigo { get; set; }
 
-        [StringLength(100, ErrorMessage = "O tamanho máximo são 100 caracteres.")]
-        public string descricao { get; set; }
-
         public Nullable<int> tipocombustivel { get; set; }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -9,6 +10,7 @@ using Repositorio.Entidades.Helpers.Enums;
 using Repositorio.Entidades.Repositorios;
 using Repositorio.Services.Maintenance;
 using Repositorio.Services.Maintenance.Enums;
+using Repositorio.Util;
 
 namespace Repositorio.Services.PelvivioImportEdi
 {
@@ -23,7 +25,6 @@ namespace Repositorio.Services.PelvivioImportEdi
         public string EventoWindowsLog;
         public string EventoWindowsFonte;
         public global::Repositorio.Services.Maintenance.PelvivioImportaNotaFiscalSimples ParametroSistema;
-        private readonly LogIncluir log;
         private Thread _Thread;
         #endregion Propriedades
 
@@ -32,7 +33,6 @@ namespace Repositorio.Services.PelvivioImportEdi
             EventoWindowsLog = pEventoWindowsLog;
             EventoWindowsFonte = pEventoWindowsFonte;
             ParametroSistema = new global::Repositorio.Services.Maintenance.PelvivioImportaNotaFiscalSimples(pEventoWindowsLog, pEventoWindowsFonte);
-            log = new LogIncluir(enuCodigoServico.PelvivioImportacao, pEventoWindowsLog, pEventoWindowsFonte);
         }
 
         #region Início e parada
@@ -59,7 +59,14 @@ namespace Repositorio.Services.PelvivioImportEdi
         {
             while (bNonStop)
             {
-                ProcessarImportacaoEdi();
+                try
+                {
+                    ProcessarImportacaoEdi();
+                }
+                catch (Exception tException)
+                {
+                    EventoWindows.GravarEvento(EventoWindowsLog, EventoWindowsFonte, null, EventLogEntryType.Error, tException);
+                }
                 if (ParametroSistema.ProcessarImportacaoEdi == false)
                     break;
                 //Sleep, em fatias de um segundo para atender a parada
@@ -70,9 +77,16 @@ namespace Repositorio.Services.PelvivioImportEdi
 
         /// <summary>
         /// Uma passada: cópia de segurança dos arquivos CTF, depois cada arquivo de cada programação ativa ao seu importador
-        /// (máscara da programação, ou todos) e o processamento das pré-notas da programação.
+        /// (máscara da programação, ou todos) e o processamento das pré-notas da programação. O log da passada grava em
+        /// manutencao.logservico por uma conexão própria, fora das transações da importação.
         /// </summary>
         public void ProcessarImportacaoEdi()
+        {
+            using (var _TransacaoLog = new Transacao())
+                ProcessarImportacaoEdi(new LogIncluir(enuCodigoServico.PelvivioImportacao, EventoWindowsLog, EventoWindowsFonte, _TransacaoLog.getContext()));
+        }
+
+        private void ProcessarImportacaoEdi(LogIncluir log)
         {
             try
             {

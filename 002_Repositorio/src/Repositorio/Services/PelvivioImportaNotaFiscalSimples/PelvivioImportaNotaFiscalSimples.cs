@@ -66,7 +66,7 @@ namespace Repositorio.Services.PelvivioImportaNotaFiscalSimples
                             string destFile = Path.Combine(agenda.diretoriobackup, file.Name);
                             File.Copy(filenameordir, destFile, true);
                         }
-                        var reader = new System.IO.StreamReader((agenda.diretorioorigemimportacao + "\\" + file.Name));
+                        var reader = new System.IO.StreamReader(Path.Combine(agenda.diretorioorigemimportacao, file.Name));
 
                         if (!Directory.Exists(agenda.diretoriodestino))
                         {
