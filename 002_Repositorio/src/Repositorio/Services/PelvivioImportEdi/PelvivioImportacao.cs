@@ -86,15 +86,15 @@ namespace Repositorio.Services.PelvivioImportEdi
                 ProcessarImportacaoEdi(new LogIncluir(enuCodigoServico.PelvivioImportacao, EventoWindowsLog, EventoWindowsFonte, _TransacaoLog.getContext()));
         }
 
-        private void ProcessarImportacaoEdi(LogIncluir log)
+        private void ProcessarImportacaoEdi(LogIncluir pLog)
         {
             try
             {
-                var _Ctf = new global::Repositorio.Services.PelvivioImportaNotaFiscalSimples.PelvivioImportaNotaFiscalSimples(log);
+                var _Ctf = new global::Repositorio.Services.PelvivioImportaNotaFiscalSimples.PelvivioImportaNotaFiscalSimples(pLog);
                 _Ctf.ImportaCTF();
 
                 List<ediprogramacao> _Agendas;
-                using (var _Transacao = new Transacao(log.GravaLog))
+                using (var _Transacao = new Transacao(pLog.GravaLog))
                     _Agendas = new ediprogramacaoRepositorio(_Transacao.getContext()).Get(x => x.ativoinativo == 1).OrderBy(x => x.sequencia).ToList();
 
                 foreach (var _Agenda in _Agendas)
@@ -106,7 +106,7 @@ namespace Repositorio.Services.PelvivioImportEdi
                     {
                         if (!Directory.Exists(_Agenda.diretorioorigemimportacao))
                         {
-                            log.GravarLog(enuTipoLog.Warning, this.ToString() + ".ProcessarImportacaoEdi", "Diretório de origem não encontrado: " + _Agenda.diretorioorigemimportacao + _Agenda.ToString());
+                            pLog.GravarLog(enuTipoLog.Warning, this.ToString() + ".ProcessarImportacaoEdi", "Diretório de origem não encontrado: " + _Agenda.diretorioorigemimportacao + _Agenda.ToString());
                             continue;
                         }
                         string _Mascara = string.IsNullOrWhiteSpace(_Agenda.mascaraarquivo) ? "*.*" : _Agenda.mascaraarquivo.Trim();
@@ -118,20 +118,20 @@ namespace Repositorio.Services.PelvivioImportEdi
                             }
                             catch (Exception ex)
                             {
-                                log.GravarLog(enuTipoLog.Error, this.ToString() + ".executeImport", ex);
+                                pLog.GravarLog(enuTipoLog.Error, this.ToString() + ".executeImport", ex);
                             }
                         }
                         _Importador.executeProcessing(_Agenda);
                     }
                     catch (Exception ex)
                     {
-                        log.GravarLog(enuTipoLog.Error, this.ToString() + ".ProcessarImportacaoEdi", ex);
+                        pLog.GravarLog(enuTipoLog.Error, this.ToString() + ".ProcessarImportacaoEdi", ex);
                     }
                 }
             }
             catch (Exception ex)
             {
-                log.GravarLog(enuTipoLog.Error, this.ToString() + ".ProcessarImportacaoEdi", ex);
+                pLog.GravarLog(enuTipoLog.Error, this.ToString() + ".ProcessarImportacaoEdi", ex);
             }
         }
 
