@@ -302,14 +302,7 @@ CREATE TABLE IF NOT EXISTS public.pneu_integracaopneu
     CONSTRAINT pk_pneu_integracaopneu PRIMARY KEY (id)
 );
 
-CREATE TABLE IF NOT EXISTS public.veiculo
-(
-    placa varchar(7) NOT NULL,
-    tipoveiculo varchar(5),
-    marcacaorodadasistema integer,
-    numerofrota text,
-    CONSTRAINT pk_veiculo PRIMARY KEY (placa)
-);
+-- public.veiculo: em 045_notafiscalsimples.sql.
 
 CREATE TABLE IF NOT EXISTS public.veiculo_integracaopneu
 (
