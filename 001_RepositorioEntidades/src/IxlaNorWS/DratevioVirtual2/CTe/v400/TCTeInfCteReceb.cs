@@ -1,0 +1,27 @@
+namespace Repositorio.Entidades.IxlaNorWS.DratevioVirtual2.CTe.v400
+{
+    /// <summary>
+    /// Recebedor da carga.
+    /// </summary>
+    [System.Xml.Serialization.XmlType(Namespace = "http://www.portalfiscal.inf.br/cte")]
+    public partial class TCTeInfCteReceb
+    {
+        [System.Xml.Serialization.XmlElement("CNPJ", typeof(string))]
+        [System.Xml.Serialization.XmlElement("CPF", typeof(string))]
+        [System.Xml.Serialization.XmlChoiceIdentifier("ItemElementName")]
+        public string Item { get; set; }
+
+        [System.Xml.Serialization.XmlIgnore]
+        public ItemChoiceType3 ItemElementName { get; set; }
+
+        public string IE { get; set; }
+
+        public string xNome { get; set; }
+
+        public string fone { get; set; }
+
+        public TEndereco enderReceb { get; set; }
+
+        public string email { get; set; }
+    }
+}

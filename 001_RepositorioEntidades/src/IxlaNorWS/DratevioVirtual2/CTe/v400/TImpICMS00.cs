@@ -1,0 +1,17 @@
+namespace Repositorio.Entidades.IxlaNorWS.DratevioVirtual2.CTe.v400
+{
+    /// <summary>
+    /// Prestação sujeita à tributação normal do ICMS.
+    /// </summary>
+    [System.Xml.Serialization.XmlType(Namespace = "http://www.portalfiscal.inf.br/cte")]
+    public partial class TImpICMS00
+    {
+        public TImpICMS00CST CST { get; set; }
+
+        public string vBC { get; set; }
+
+        public string pICMS { get; set; }
+
+        public string vICMS { get; set; }
+    }
+}

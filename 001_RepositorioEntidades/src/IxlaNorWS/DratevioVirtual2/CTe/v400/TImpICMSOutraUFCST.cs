@@ -1,0 +1,12 @@
+namespace Repositorio.Entidades.IxlaNorWS.DratevioVirtual2.CTe.v400
+{
+    /// <summary>
+    /// CST 90 (outra UF).
+    /// </summary>
+    [System.Xml.Serialization.XmlType(Namespace = "http://www.portalfiscal.inf.br/cte")]
+    public enum TImpICMSOutraUFCST
+    {
+        [System.Xml.Serialization.XmlEnum("90")]
+        Item90
+    }
+}
