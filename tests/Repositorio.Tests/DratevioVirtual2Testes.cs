@@ -209,6 +209,28 @@ namespace Repositorio.Tests
         }
 
         [Fact]
+        public void NFeSemChaveOuCTeRecusado_NaoTransmiteOLote()
+        {
+            PrepararLote();
+            Apoio.Valor("UPDATE public.conhecimento_notafiscal SET chaveacessonfe = NULL");
+            using (var _Cliente = NovoCliente())
+            {
+                var _SemChave = _Cliente.EnviarLoteDocumentoEletronicoLote(ChaveWS, 1, 1, "SP", 2, 7);
+                Assert.Equal(SituacaoProcessamento.Item2, _SemChave.SituacaoProcessamento);
+                Assert.Contains("Chave de Acesso do NFe não foi informada", _SemChave.Mensagem);
+                Assert.Empty(DocumentosRecebidos());
+                Assert.Equal(1, (int)Apoio.Valor("SELECT situacao FROM public.documentoeletronicolote WHERE numerolote = 7"));
+
+                Apoio.Valor("UPDATE public.conhecimento_notafiscal SET modelo = '01'");
+                _Cliente.EnviarLoteDocumentoEletronicoLote(ChaveWS, 1, 1, "SP", 2, 7);
+                Apoio.Valor("UPDATE public.documentoeletronicolote SET situacao = 1");
+                var _Recusado = _Cliente.EnviarLoteDocumentoEletronicoLote(ChaveWS, 1, 1, "SP", 2, 7);
+                Assert.Contains("Duplicidade", _Recusado.Mensagem);
+                Assert.Equal(3, (int)Apoio.Valor("SELECT situacao FROM public.documentoeletronicolote WHERE numerolote = 7"));
+            }
+        }
+
+        [Fact]
         public void ServicoInacessivel_RetornaErroOuNulo()
         {
             PrepararLote();
