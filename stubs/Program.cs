@@ -180,7 +180,8 @@ namespace Stubs
                 new PefEdiws(),
                 new GpsPamcary(),
                 new ExtrattaServico(),
-                new AferineuApi()
+                new AferineuApi(),
+                new DrateVioVirtual2()
             };
         }
 

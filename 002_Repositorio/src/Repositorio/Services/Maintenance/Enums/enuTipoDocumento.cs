@@ -1,10 +1,11 @@
 namespace Repositorio.Services.Maintenance.Enums
 {
     /// <summary>
-    /// Tipo de documento (colunas tipodocumento dos parâmetros, das pré-notas e das notas simples).
+    /// Tipo de documento (coluna tipodocumento de documentoeletronicolote, dos parâmetros, das pré-notas e das notas simples).
     /// </summary>
     public enum enuTipoDocumento
     {
+        CTe = 2,
         NotaFiscalSimples = 40,
         AbastecimentoInterno = 41
     }
