@@ -12,6 +12,19 @@ namespace Repositorio.Tests
     /// </summary>
     public static class Apoio
     {
+        /// <summary>
+        /// No Mono, o primeiro cliente SOAP (SoapHttpClientProtocol) criado num processo sem assembly de entrada (o host dos
+        /// testes) troca o sistema de configuração pelo do System.Web, e o App.config dos testes some. Cria-se um cliente aqui
+        /// e repõe-se o sistema anterior; a troca não se repete. (Servico.exe não é afetado.)
+        /// </summary>
+        static Apoio()
+        {
+            var _Campo = typeof(ConfigurationManager).GetField("configSystem", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic);
+            object _Anterior = _Campo?.GetValue(null);
+            new Services.IxlaNorWS.DratevioVirtual2(null, "Application", "IxlaNorWS").Dispose();
+            _Campo?.SetValue(null, _Anterior);
+        }
+
         public static string UrlStubs => ConfigurationManager.AppSettings["UrlStubs"];
 
         public static object Valor(string pSql)

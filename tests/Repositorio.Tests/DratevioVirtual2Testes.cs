@@ -18,20 +18,6 @@ namespace Repositorio.Tests
         private static readonly JavaScriptSerializer Json = new JavaScriptSerializer { MaxJsonLength = int.MaxValue };
 
         #region Preparação
-        /// <summary>
-        /// No Mono, o primeiro cliente SOAP (System.Web.Services) criado num AppDomain com ConfigurationFile próprio, como o
-        /// do executor de testes, troca o sistema de configuração pelo do ASP.NET (web.config), e o App.config dos testes
-        /// some. Cria-se um cliente aqui e devolve-se o sistema anterior; a troca não se repete. (Servico.exe não é afetado.)
-        /// </summary>
-        static DratevioVirtual2Testes()
-        {
-            var _Campo = typeof(System.Configuration.ConfigurationManager).GetField("configSystem", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic);
-            var _Anterior = _Campo == null ? null : _Campo.GetValue(null);
-            NovoCliente().Dispose();
-            if (_Anterior != null)
-                _Campo.SetValue(null, _Anterior);
-        }
-
         private static DratevioVirtual2 NovoCliente() => new DratevioVirtual2(null, "Application", "IxlaNorWS");
 
         private static string Cadastro(string pCodigo, string pNome, string pUf, string pCidade) =>

@@ -10,18 +10,6 @@ namespace Repositorio.Tests
     /// </summary>
     public class PefTestes
     {
-        /// <summary>
-        /// No Mono, o primeiro cliente SOAP troca o sistema de configuração pelo do System.Web, que num processo sem assembly
-        /// de entrada (o host dos testes) não lê o .config dos testes: o original é reposto depois de criar um cliente.
-        /// </summary>
-        static PefTestes()
-        {
-            var _Campo = typeof(System.Configuration.ConfigurationManager).GetField("configSystem", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic);
-            object _Original = _Campo?.GetValue(null);
-            new PEF(null, "Application", "IxlaNorWS").Dispose();
-            _Campo?.SetValue(null, _Original);
-        }
-
         /// <summary>Um PEF (sequência 10) da administradora pAdministradora com uma parcela e um CT-e, e as administradoras 50 (GPS Pamcary) e 176 (Extratta).</summary>
         private static void Preparar(int pAdministradora, int pViagem = 1, string pUrlHomologacao = null)
         {
