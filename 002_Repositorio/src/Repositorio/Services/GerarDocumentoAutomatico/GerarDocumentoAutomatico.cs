@@ -6,31 +6,17 @@ using System.Web.Services;
 using System.Web.Script.Serialization;
 
 using Repositorio;
-using Repositorio.Cache;
 using Repositorio.DAL;
 using Repositorio.DAL.Contexto;
 using Repositorio.Services.Maintenance;
 using Repositorio.Services.Maintenance.Enums;
-using Repositorio.Entidades.Comum;
 using Repositorio.Entidades.Funcoes;
-using Repositorio.Entidades.Relatorios;
 using Repositorio.Entidades.Repositorios;
-using Repositorio.Entidades.Servicos.ParametroSistema;
 using Repositorio.DAL.Funcoes;
 using Repositorio.DAL.Repositorios;
 using Repositorio.DAL.Repositorios.Base;
-using Repositorio.DAL.Repositorios.Relatorios;
 using Repositorio.Util;
-using Repositorio.Util.Mail;
-using Repositorio.Util.Criptografia;
-using Repositorio.Util.CEP;
-using Repositorio.Services.Correios;
-using Repositorio.Services.ControleDocumento;
-using Repositorio.Services.Minio;
-using Repositorio.Services.Administracao;
-using Repositorio.Services.Comum;
 using Repositorio.Services.GerarDocumentoAutomatico.Enums;
-using Repositorio.Services.GerarDocumentoAutomatico.Interfaces;
 using Repositorio.Services.GerarDocumentoAutomatico.Models;
 
 namespace Repositorio.Services.GerarDocumentoAutomatico

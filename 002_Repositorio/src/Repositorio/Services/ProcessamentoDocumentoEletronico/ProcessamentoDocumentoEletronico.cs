@@ -1,4 +1,3 @@
-using Services.xsdConsultaSituacao_200.Cte;
 using Repositorio.DAL.Contexto;
 using Repositorio.DAL.Funcoes;
 using Repositorio.DAL.Repositorios;
@@ -7,8 +6,6 @@ using Repositorio.Entidades.Funcoes;
 using Repositorio.Entidades.Repositorios;
 using Repositorio.Services.Maintenance;
 using Repositorio.Services.Maintenance.Enums;
-using Repositorio.Util.Exceptions;
-using Repositorio.Util.Helpers;
 using System;
 using System.Collections.Generic;
 using System.Net.Security;
