@@ -21,8 +21,13 @@ namespace Servico
             _TaltaRix.Iniciar();
             Console.WriteLine("Servico: TaltaRix iniciado. Ctrl+C para parar.");
 
+            var _GerarDocumentoAutomatico = new Repositorio.Services.GerarDocumentoAutomatico.GerarDocumentoAutomatico("Application", "GerarDocumentoAutomatico");
+            _GerarDocumentoAutomatico.Iniciar();
+            Console.WriteLine("Servico: GerarDocumentoAutomatico iniciado.");
+
             _Parada.WaitOne();
             _TaltaRix.Parar();
+            _GerarDocumentoAutomatico.Parar();
             Console.WriteLine("Servico: parado.");
         }
     }
