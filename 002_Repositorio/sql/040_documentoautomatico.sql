@@ -473,6 +473,7 @@ CREATE TABLE IF NOT EXISTS public.recibo
     valorcontribuicaoprevidenciaria numeric,
     percaliquotacontribuicaoprevidenciaria numeric,
     valorbasecontribuicaoprevidenciaria numeric,
+    pub_dtcancelamento timestamp,
     usuariomarkprogramacaoembarque integer,
     tiponegocio bigint,
     usuariomarkcoleta integer,
@@ -913,7 +914,8 @@ $$;
 -- Rateio de um recibo (p_tipodocumento 8) pelas suas entregas (quantidadeentregas): o recibo fica com a primeira parte e
 -- cada outra parte vira um recibo novo, de número provisório, com o recibo de origem; valores, peso e quantidade são
 -- divididos em partes iguais (o resto fica no original). Cada parte gera o seu documento fiscal, de número provisório:
--- nota fiscal de serviço quando gerarnotafiscalservico = 1 (ligada ao recibo por *nfse), CT-e quando o recibo é do tipo 6.
+-- nota fiscal de serviço quando gerarnotafiscalservico = 1 (ligada ao recibo por *nfse; a parte do original mantém a
+-- nota que o recibo já indica), CT-e quando o recibo é do tipo 6.
 -- Devolve uma linha por documento gerado; erro com efetuarrollback quando o recibo não pode ser rateado, sem quando
 -- não há o que ratear. tipolog: 2 aviso, 4 depuração.
 CREATE OR REPLACE FUNCTION public.fnc_cte_automatico_ratear(p_tipodocumento integer, p_grupo integer, p_empresa integer, p_filial integer,
@@ -990,7 +992,14 @@ BEGIN
                                 v_parte.grupo, v_parte.empresa, v_parte.filial, v_parte.unidade, v_parte.diferenciadornumero, v_parte.serie, v_parte.numero;
         END IF;
 
-        IF v_rec.gerarnotafiscalservico = 1 THEN
+        IF v_rec.gerarnotafiscalservico = 1 AND i = 1 AND v_rec.numeronfse IS NOT NULL THEN
+            -- o recibo já tem a sua nota: fica com ela; volta para a troca de número só se o número é provisório
+            IF v_rec.numeronfse <= 0 THEN
+                RETURN QUERY SELECT false, false, format('Nota fiscal de serviço da parte 1 de %s do recibo %s.', v_partes, p_numero), 4, 10,
+                                    v_rec.grupo, v_rec.empresa, COALESCE(v_rec.filialnfse, v_rec.filial), COALESCE(v_rec.unidadenfse, v_rec.unidade),
+                                    v_difdoc, v_seriedoc, v_rec.numeronfse;
+            END IF;
+        ELSIF v_rec.gerarnotafiscalservico = 1 THEN
             v_doc := -nextval('public.documento_numeroprovisorio_seq')::integer;
             INSERT INTO public.notafiscalservico (grupo, empresa, filial, unidade, diferenciadornumero, serie, numero)
             VALUES (v_rec.grupo, v_rec.empresa, v_rec.filial, v_rec.unidade, v_difdoc, v_seriedoc, v_doc);

@@ -72,6 +72,10 @@ namespace Repositorio.Services.GerarDocumentoAutomatico
         #endregion Início e parada
 
         #region Laço
+        /// <summary>
+        /// Laço das programações de embarque: uma passada a cada TempoPadraoProcessamentoDocumentoAutomatico segundos;
+        /// com ProcessarGerarProgramacaoEmbarque desligado, encerra após a passada.
+        /// </summary>
         public void ExecutarProcedimentoGerarProgramacaoEmbarque()
         {
             try
@@ -85,6 +89,8 @@ namespace Repositorio.Services.GerarDocumentoAutomatico
                         ProcessarGerarProgramacaoEmbarque(_Transacao, _Log);
                     }
 
+                    if (!ParametroSistema.ProcessarGerarProgramacaoEmbarque)
+                        break;
                     if (bNonStop)
                         Thread.Sleep(Math.Max(ParametroSistema.TempoPadraoProcessamentoDocumentoAutomatico, 1) * 1000);
                 }
