@@ -116,6 +116,20 @@ namespace Repositorio.Tests
         }
 
         [Fact]
+        public void GerarProgramacaoEmbarque_FalhaDaRoteirizacaoLogadaECercaEnviada()
+        {
+            PrepararColeta(true);
+            Apoio.Valor(string.Format(@"INSERT INTO public.rotograma_parametro VALUES (1, 1, 1, 1, '{0}roteirizacao/inexistente', '{0}cercaeletronica/cerca')", Apoio.UrlStubs));
+
+            Passada();
+
+            Assert.Equal(1, Apoio.Contar("SELECT 1 FROM manutencao.logservico WHERE tipolog = 11 AND mensagem LIKE 'Processo Abortado! Erro: 404%'"));
+            Assert.Equal(0, Apoio.Contar("SELECT 1 FROM public.rotograma_entrega WHERE ordem IS NOT NULL"));
+            Assert.Equal("CE000001", Apoio.Valor("SELECT codigocercaeletronica FROM public.rotograma"));
+            Assert.Equal(2, Apoio.Valor("SELECT gerarprogramacaoembarque FROM manutencao.gerardocumentoautomatico WHERE sequencia = 10"));
+        }
+
+        [Fact]
         public void ProcessarRecibo_RateiaERenumeraDocumentos()
         {
             Preparar();
