@@ -24,9 +24,14 @@ namespace Servico
             _PelvivioImportacao.Iniciar();
             Console.WriteLine("Servico: PelvivioImportacao (importação EDI) iniciado.");
 
+            var _GerarDocumentoAutomatico = new Repositorio.Services.GerarDocumentoAutomatico.GerarDocumentoAutomatico("Application", "GerarDocumentoAutomatico");
+            _GerarDocumentoAutomatico.Iniciar();
+            Console.WriteLine("Servico: GerarDocumentoAutomatico iniciado.");
+
             _Parada.WaitOne();
             _TaltaRix.Parar();
             _PelvivioImportacao.Parar();
+            _GerarDocumentoAutomatico.Parar();
             Console.WriteLine("Servico: parado.");
         }
     }

@@ -181,7 +181,9 @@ namespace Stubs
                 new GpsPamcary(),
                 new ExtrattaServico(),
                 new AferineuApi(),
-                new DrateVioVirtual2()
+                new DrateVioVirtual2(),
+                new RoteirizacaoEntregas(),
+                new CercaEletronica()
             };
         }
 
