@@ -6,6 +6,7 @@ using Repositorio.Entidades.Funcoes;
 using Repositorio.Entidades.Repositorios;
 using Repositorio.Services.Maintenance;
 using Repositorio.Services.Maintenance.Enums;
+using Repositorio.Util.Helpers;
 using System;
 using System.Collections.Generic;
 using System.Net.Security;
