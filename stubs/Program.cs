@@ -176,7 +176,9 @@ namespace Stubs
             {
                 new LatromiLcpManager(),
                 new GlobusCadastro(),
-                new TelnetoIntegraServico()
+                new TelnetoIntegraServico(),
+                new SolriRaServico(),
+                new ValePedagioServico()
             };
         }
 
