@@ -178,7 +178,8 @@ namespace Stubs
                 new GlobusCadastro(),
                 new TelnetoIntegraServico(),
                 new SolriRaServico(),
-                new ValePedagioServico()
+                new ValePedagioServico(),
+                new TicketLogServico()
             };
         }
 

@@ -7,7 +7,7 @@ namespace Repositorio.DAL.Contexto
     /// <summary>
     /// Conexão com o PostgreSQL (connection string ConnDB) e, após Begin, a sua transação.
     /// </summary>
-    public class Transacao : IDisposable
+    public class Transacao : IDisposable, ITransacao
     {
         #region Propriedades
         internal NpgsqlConnection Conexao { get; private set; }

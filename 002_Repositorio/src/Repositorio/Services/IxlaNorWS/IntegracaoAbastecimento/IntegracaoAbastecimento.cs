@@ -8,7 +8,6 @@ using System;
 using System.Linq;
 using System.Xml.Serialization;
 using System.Data.Common;
-using Repositorio.DAL.Procedures.seo;
 using Repositorio.Services.Maintenance.Enums;
 using Repositorio.Entidades.Repositorios;
 
