@@ -183,7 +183,10 @@ namespace Stubs
                 new AferineuApi(),
                 new DrateVioVirtual2(),
                 new RoteirizacaoEntregas(),
-                new CercaEletronica()
+                new CercaEletronica(),
+                new SolriRaServico(),
+                new ValePedagioServico(),
+                new TicketLogServico()
             };
         }
 
