@@ -176,7 +176,8 @@ namespace Stubs
             {
                 new LatromiLcpManager(),
                 new GlobusCadastro(),
-                new TelnetoIntegraServico()
+                new TelnetoIntegraServico(),
+                new IxlaNorWSArquivo()
             };
         }
 

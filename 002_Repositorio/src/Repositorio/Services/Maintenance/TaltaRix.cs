@@ -23,6 +23,10 @@ namespace Repositorio.Services.Maintenance
         public int TempoPadraoProcessamentoRemocaoArquivos { get; set; }
         public int DiaAnteriorRemoverArquivo { get; set; }
 
+        public bool ProcessarExportacaoArquivo { get; set; }
+        /// <summary>Minutos entre as passadas da exportação de arquivos.</summary>
+        public int TempoPadraoProcessamentoExportacaoArquivo { get; set; }
+
         public bool VerificarEmailRemetente { get; set; }
         public bool PermitirEmailRetornoComoRemetente { get; set; }
         public bool UsarUploadFTPWinSCP { get; set; }
@@ -44,6 +48,8 @@ namespace Repositorio.Services.Maintenance
             ProcessarRemoverArquivosAntigos = Ler("ProcessarRemoverArquivosAntigos", true);
             TempoPadraoProcessamentoRemocaoArquivos = Ler("TempoPadraoProcessamentoRemocaoArquivos", 24);
             DiaAnteriorRemoverArquivo = Ler("DiaAnteriorRemoverArquivo", 90);
+            ProcessarExportacaoArquivo = Ler("ProcessarExportacaoArquivo", true);
+            TempoPadraoProcessamentoExportacaoArquivo = Ler("TempoPadraoProcessamentoExportacaoArquivo", 1);
             VerificarEmailRemetente = Ler("VerificarEmailRemetente", false);
             PermitirEmailRetornoComoRemetente = Ler("PermitirEmailRetornoComoRemetente", false);
             UsarUploadFTPWinSCP = Ler("UsarUploadFTPWinSCP", false);

@@ -16,7 +16,6 @@ using System.Net;
 using System.Security.Authentication;
 using System.Text;
 using System.Threading;
-using System.Windows.Forms;
 using System.Xml.Serialization;
 
 namespace Repositorio.Services.TaltaRix;

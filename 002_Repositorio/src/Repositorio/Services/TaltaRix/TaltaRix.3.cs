@@ -6,7 +6,6 @@ using System.Data;
 using Repositorio.Entidades.Repositorios;
 using Repositorio.DAL.Contexto;
 using Repositorio.DAL.Repositorios;
-using DrateVio.Helpers;
 using Repositorio.Util;
 using Repositorio.Services.Maintenance;
 using System.IO;

@@ -60,7 +60,8 @@ namespace Repositorio.Services.TaltaRix
                 ExecutarProcedimentoProcessarLatromiLogins,
                 ExecutarProcedimentoProcessarQuery,
                 ExecutarProcedimentoRemoverArquivoAntigo,
-                ExecutarProcedimentoProcessarVerificarLicenca
+                ExecutarProcedimentoProcessarVerificarLicenca,
+                ExecutarProcedimentoProcessarExportacaoArquivo
             };
             foreach (var _Laco in _Lacos)
             {

@@ -1,0 +1,2 @@
+// TaltaRix.3.cs usa enuTipoLog sem importar Repositorio.Services.Maintenance.Enums.
+global using enuTipoLog = Repositorio.Services.Maintenance.Enums.enuTipoLog;
