@@ -92,6 +92,15 @@ namespace Stubs
             contexto.Response.OutputStream.Close();
         }
 
+        /// <summary>
+        /// Responde um arquivo (Content-Disposition com o nome dado).
+        /// </summary>
+        public void ResponderArquivo(string pNomeArquivo, string pConteudo, string pContentType)
+        {
+            contexto.Response.AddHeader("Content-Disposition", "attachment; filename=\"" + pNomeArquivo + "\"");
+            ResponderTexto(200, pConteudo, pContentType);
+        }
+
         public void NaoEncontrado()
         {
             ResponderTexto(404, string.Format("stubs: {0} {1} não existe.", metodo, request.Url.AbsolutePath));
@@ -177,7 +186,8 @@ namespace Stubs
                 new LatromiLcpManager(),
                 new GlobusCadastro(),
                 new TelnetoIntegraServico(),
-                new IxlaNorWSArquivo()
+                new IxlaNorWSArquivo(),
+                new LatromiRelatorio()
             };
         }
 

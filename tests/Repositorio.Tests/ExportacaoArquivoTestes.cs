@@ -65,8 +65,8 @@ namespace Repositorio.Tests
         {
             Preparar();
             string _Destino = Path.Combine(Path.GetTempPath(), "exportacao-" + Guid.NewGuid().ToString("N"));
-            Registro(1, 3, ", diretorioexportacao, registropai", string.Format(", '{0}', 1", _Destino));
-            Registro(2, 3, ", idexportacaoarquivoregistropai", ", 1");
+            Registro(1, 1, ", diretorioexportacao, registropai", string.Format(", '{0}', 1", _Destino));
+            Registro(2, 1, ", idexportacaoarquivoregistropai", ", 1");
             Apoio.Valor("INSERT INTO arquivo.arquivobinario (id, nomearquivo, extensao, tipoarmazenamento) VALUES (10, 'notas.txt', 'txt', 2)");
             Apoio.Valor(@"INSERT INTO arquivo.exportacaoarquivo_arquivobinario (situacao, idexportacaoarquivo, idarquivobinario, tipoarmazenamento, tipoarquivo, dtinc)
                           VALUES (1, 1, 10, 1, 1, now())");
@@ -84,7 +84,7 @@ namespace Repositorio.Tests
         public void Diretorio_SemDiretorioMarcaErroEGravaMotivo()
         {
             Preparar();
-            Registro(3, 3);
+            Registro(3, 1);
             ArquivoEmLinha(3, "a.txt", "x");
 
             Passada();
@@ -99,7 +99,7 @@ namespace Repositorio.Tests
             Preparar();
             string _Pasta = Limpa("ftp");
             Directory.CreateDirectory(Path.Combine(_Pasta, "entrada"));
-            Registro(4, 2, ", ftpservidor, ftpporta, ftpusuario, ftpsenha, ftpcaminhopasta, ftptipoconexao, ftphabilitarssl",
+            Registro(4, 3, ", ftpservidor, ftpporta, ftpusuario, ftpsenha, ftpcaminhopasta, ftptipoconexao, ftphabilitarssl",
                            ", '127.0.0.1', '2121', 'exportacao', 'exportacao', 'entrada', 1, 2");
             ArquivoEmLinha(4, "CTE0001.xml", "<cte>1</cte>");
 
@@ -114,7 +114,7 @@ namespace Repositorio.Tests
         {
             Preparar();
             string _Pasta = Limpa("ftps");
-            Registro(5, 2, ", ftpservidor, ftpporta, ftpusuario, ftpsenha, ftpcaminhopasta, ftptipoconexao, ftphabilitarssl, ftpmodocriptografia",
+            Registro(5, 3, ", ftpservidor, ftpporta, ftpusuario, ftpsenha, ftpcaminhopasta, ftptipoconexao, ftphabilitarssl, ftpmodocriptografia",
                            ", '127.0.0.1', '2990', 'exportacao', 'exportacao', '', 1, 1, 1");
             ArquivoEmLinha(5, "MDFE0002.xml", "<mdfe>2</mdfe>");
             // o servidor de testes usa um certificado autoassinado: só ele é aceito, além dos válidos
@@ -148,7 +148,7 @@ namespace Repositorio.Tests
             Preparar();
             string _Pasta = Limpa("emails");
             Unidade("conta@transportes.com.br");
-            Registro(6, 1, ColunasEmail, ValoresEmail);
+            Registro(6, 2, ColunasEmail, ValoresEmail);
             ArquivoEmLinha(6, "fatura77.csv", "fatura;77");
 
             Passada();
@@ -166,7 +166,7 @@ namespace Repositorio.Tests
         {
             Preparar();
             Unidade(null);
-            Registro(7, 1, ColunasEmail, ValoresEmail);
+            Registro(7, 2, ColunasEmail, ValoresEmail);
 
             Passada();
 
@@ -180,7 +180,7 @@ namespace Repositorio.Tests
             Preparar();
             string _Pasta = Limpa("emails");
             Unidade("conta@transportes.com.br");
-            Registro(8, 1, ColunasEmail, ValoresEmail);
+            Registro(8, 2, ColunasEmail, ValoresEmail);
             Apoio.Valor(@"INSERT INTO arquivo.exportacaoarquivo_arquivobinario (situacao, idexportacaoarquivo, idarquivobinario, tipoarmazenamento, tipoarquivo, dtinc)
                           VALUES (1, 8, 99, 1, 1, now())");
 

@@ -27,6 +27,10 @@ namespace Repositorio.Services.Maintenance
         /// <summary>Minutos entre as passadas da exportação de arquivos.</summary>
         public int TempoPadraoProcessamentoExportacaoArquivo { get; set; }
 
+        public bool ProcessarExportacaoDocumento { get; set; }
+        /// <summary>Minutos entre as passadas da geração de documentos de exportação.</summary>
+        public int TempoPadraoProcessamentoExportacaoDocumento { get; set; }
+
         public bool VerificarEmailRemetente { get; set; }
         public bool PermitirEmailRetornoComoRemetente { get; set; }
         public bool UsarUploadFTPWinSCP { get; set; }
@@ -50,6 +54,8 @@ namespace Repositorio.Services.Maintenance
             DiaAnteriorRemoverArquivo = Ler("DiaAnteriorRemoverArquivo", 90);
             ProcessarExportacaoArquivo = Ler("ProcessarExportacaoArquivo", true);
             TempoPadraoProcessamentoExportacaoArquivo = Ler("TempoPadraoProcessamentoExportacaoArquivo", 1);
+            ProcessarExportacaoDocumento = Ler("ProcessarExportacaoDocumento", true);
+            TempoPadraoProcessamentoExportacaoDocumento = Ler("TempoPadraoProcessamentoExportacaoDocumento", 1);
             VerificarEmailRemetente = Ler("VerificarEmailRemetente", false);
             PermitirEmailRetornoComoRemetente = Ler("PermitirEmailRetornoComoRemetente", false);
             UsarUploadFTPWinSCP = Ler("UsarUploadFTPWinSCP", false);

@@ -26,9 +26,9 @@ namespace Repositorio.Services.TaltaRix
         /// </summary>
         public enum enumTipoEnvioExportacaoArquivo
         {
-            Email = 1,
-            FTP = 2,
-            Diretorio = 3
+            Diretorio = 1,
+            Email = 2,
+            FTP = 3
         }
 
         #region Laço

@@ -13,12 +13,8 @@ using Repositorio.DAL.Repositorios;
 using Repositorio.DAL.Contexto;
 using System.Collections.Generic;
 using System.Web;
-using Repositorio.Entidades.Grids;
 using Repositorio.Entidades;
-using Repositorio.Services.EDIRVSvc;
-using DrateVio.Helpers;
 using Repositorio.Services.Maintenance;
-using Repositorio.DAL.Repositorios.Base.EntityFramework;
 
 namespace Repositorio.Services.TaltaRix
 {

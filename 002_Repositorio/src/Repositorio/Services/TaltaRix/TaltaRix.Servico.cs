@@ -61,7 +61,8 @@ namespace Repositorio.Services.TaltaRix
                 ExecutarProcedimentoProcessarQuery,
                 ExecutarProcedimentoRemoverArquivoAntigo,
                 ExecutarProcedimentoProcessarVerificarLicenca,
-                ExecutarProcedimentoProcessarExportacaoArquivo
+                ExecutarProcedimentoProcessarExportacaoArquivo,
+                ExecutarProcedimentoProcessarExportacaoDocumento
             };
             foreach (var _Laco in _Lacos)
             {
