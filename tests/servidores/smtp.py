@@ -1,6 +1,6 @@
 #!/usr/bin/python3
-# Servidor SMTP (aiosmtpd) para os testes da exportação: smtp.py [porta] [pasta]. Aceita AUTH (LOGIN/PLAIN) sem TLS
-# com a senha igual ao usuário, ou nenhum AUTH; grava cada mensagem recebida em <pasta>/<n>.eml.
+# Servidor SMTP (aiosmtpd) para os testes da exportação: smtp.py [porta] [pasta]. Exige AUTH (LOGIN/PLAIN), sem TLS,
+# com a senha igual ao usuário; grava cada mensagem recebida em <pasta>/<n>.eml.
 import os, sys, time, itertools
 from aiosmtpd.controller import Controller
 from aiosmtpd.smtp import AuthResult
@@ -21,7 +21,7 @@ class Gravador:
         os.rename(nome + ".tmp", nome)
         return "250 OK"
 
-controlador = Controller(Gravador(), hostname="127.0.0.1", port=porta, authenticator=autenticar, auth_require_tls=False)
+controlador = Controller(Gravador(), hostname="127.0.0.1", port=porta, authenticator=autenticar, auth_require_tls=False, auth_required=True)
 controlador.start()
 try:
     while True:
