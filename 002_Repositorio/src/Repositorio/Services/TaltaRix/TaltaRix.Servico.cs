@@ -60,7 +60,9 @@ namespace Repositorio.Services.TaltaRix
                 ExecutarProcedimentoProcessarLatromiLogins,
                 ExecutarProcedimentoProcessarQuery,
                 ExecutarProcedimentoRemoverArquivoAntigo,
-                ExecutarProcedimentoProcessarVerificarLicenca
+                ExecutarProcedimentoProcessarVerificarLicenca,
+                ExecutarProcedimentoProcessarExportacaoArquivo,
+                ExecutarProcedimentoProcessarExportacaoDocumento
             };
             foreach (var _Laco in _Lacos)
             {
