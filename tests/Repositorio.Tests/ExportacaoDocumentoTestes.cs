@@ -1,7 +1,5 @@
 using System;
-using System.Configuration;
 using System.IO;
-using System.Reflection;
 using Xunit;
 
 namespace Repositorio.Tests
@@ -40,25 +38,12 @@ namespace Repositorio.Tests
                                         pTipoData?.ToString() ?? "NULL", pDias?.ToString() ?? "NULL", pMascara == null ? "NULL" : "'" + pMascara + "'"));
         }
 
-        /// <summary>
-        /// Uma passada do laço. No domínio de aplicação do xunit, o HttpUtility do Mono (usado por GerarArquivoLatromi)
-        /// troca o sistema de configuração pelo da web, que não lê o .dll.config dos testes: o original é devolvido depois.
-        /// </summary>
+        /// <summary>Uma passada do laço.</summary>
         private static void Passada()
         {
-            var _Campo = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.Static | BindingFlags.NonPublic);
-            object _Original = _Campo == null ? null : _Campo.GetValue(null);
-            try
-            {
-                var _TaltaRix = Apoio.NovoTaltaRix();
-                _TaltaRix.ParametroSistema.ProcessarExportacaoDocumento = false;
-                _TaltaRix.ExecutarProcedimentoProcessarExportacaoDocumento();
-            }
-            finally
-            {
-                if (_Campo != null)
-                    _Campo.SetValue(null, _Original);
-            }
+            var _TaltaRix = Apoio.NovoTaltaRix();
+            _TaltaRix.ParametroSistema.ProcessarExportacaoDocumento = false;
+            _TaltaRix.ExecutarProcedimentoProcessarExportacaoDocumento();
         }
 
         private static string Status() =>
