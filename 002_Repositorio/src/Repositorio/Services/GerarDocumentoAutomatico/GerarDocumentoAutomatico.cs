@@ -16,6 +16,7 @@ using Repositorio.DAL.Funcoes;
 using Repositorio.DAL.Repositorios;
 using Repositorio.DAL.Repositorios.Base;
 using Repositorio.Util;
+using Repositorio.Util.Mail;
 using Repositorio.Services.GerarDocumentoAutomatico.Enums;
 using Repositorio.Services.GerarDocumentoAutomatico.Models;
 

@@ -13,6 +13,7 @@ using Repositorio.DAL.Repositorios.Base;
 using Repositorio.Entidades.TaltaRix.ProcessarLatromiLogins;
 using Repositorio.Entidades.Funcoes;
 using Repositorio.Entidades.Repositorios;
+using Repositorio.Entidades.Repositorios.Base;
 using Repositorio.Services.Maintenance;
 using Repositorio.Services.Maintenance.Enums;
 using Repositorio.Util;

@@ -20,6 +20,7 @@ using Repositorio.Util;
 using System.IO;
 using System.Text;
 using Newtonsoft.Json;
+using DrateVio.Tools.Helpers;
 
 namespace Repositorio.Services.TaltaRix
 {

@@ -1,3 +1,4 @@
+using DrateVio.Tools.Helpers;
 using Newtonsoft.Json;
 using Repositorio.DAL.Contexto;
 using Repositorio.DAL.Funcoes;
