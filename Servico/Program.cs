@@ -21,8 +21,13 @@ namespace Servico
             _TaltaRix.Iniciar();
             Console.WriteLine("Servico: TaltaRix iniciado. Ctrl+C para parar.");
 
+            var _IDEEService = new Repositorio.Services.DrareTro.ConsultarImportarDocumento("Application", "IDEEService");
+            _IDEEService.Iniciar();
+            Console.WriteLine("Servico: IDEEService iniciado.");
+
             _Parada.WaitOne();
             _TaltaRix.Parar();
+            _IDEEService.Parar();
             Console.WriteLine("Servico: parado.");
         }
     }

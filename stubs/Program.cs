@@ -176,7 +176,11 @@ namespace Stubs
             {
                 new LatromiLcpManager(),
                 new GlobusCadastro(),
-                new TelnetoIntegraServico()
+                new TelnetoIntegraServico(),
+                new IxlaNorWSIntegracaoIntechLog(),
+                new MultiCTe("CTe.svc"),
+                new MultiCTe("MDFe.svc"),
+                new CyvelorPedidos()
             };
         }
 

@@ -1,6 +1,6 @@
 namespace Repositorio.Entidades.IxlaNorWS.IntegracaoIntechLog
 {
-    public class retornoWS
+    public partial class retornoWS
     {
         /// <summary>
         /// Erro

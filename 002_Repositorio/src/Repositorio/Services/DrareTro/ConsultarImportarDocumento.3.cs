@@ -13,8 +13,6 @@ using Repositorio.Util;
 using Repositorio.DAL;
 using Repositorio.Entidades;
 using Repositorio.DAL.Contexto;
-using Repositorio.Entidades.Consultas;
-using Repositorio.DAL.Consultas;
 using System.Text.RegularExpressions;
 
 using Repositorio.Entidades.Repositorios;
@@ -27,7 +25,6 @@ using System.Net.Http;
 using Newtonsoft.Json;
 
 
-using Services.Maintence;
 
 namespace Repositorio.Services.DrareTro
 {

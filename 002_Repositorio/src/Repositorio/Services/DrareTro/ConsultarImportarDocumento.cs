@@ -10,25 +10,14 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Timers;
 using System.Web.Services.Protocols;
-using DrateVio.Tools.Helpers;
-using MdfeNfeCteService;
-using NFe.Classes.Statis;
 using Repositorio.DAL.Contexto;
 using Repositorio.DAL.Funcoes;
 using Repositorio.DAL.Repositorios;
-using Repositorio.Entidades.CTe;
-using Repositorio.Entidades.Enumeradores;
 using Repositorio.Entidades.Funcoes;
-using Repositorio.Entidades.MDFe;
-using Repositorio.Entidades.NFe;
 using Repositorio.Entidades.Repositorios;
-using Repositorio.Entidades.Viewer;
-using Repositorio.Services.AutoDownload;
 using Repositorio.Services.Maintenance;
 using Repositorio.Services.Maintenance.Enums;
-using Repositorio.Services.Writer.NFe.v400.Enums;
 using Repositorio.Util;
-using Repositorio.Util.Criptografia;
 using System.Text.RegularExpressions;
 
 namespace Repositorio.Services.DrareTro
