@@ -28,10 +28,15 @@ namespace Servico
             _GerarDocumentoAutomatico.Iniciar();
             Console.WriteLine("Servico: GerarDocumentoAutomatico iniciado.");
 
+            var _IDEEService = new Repositorio.Services.DrareTro.ConsultarImportarDocumento("Application", "IDEEService");
+            _IDEEService.Iniciar();
+            Console.WriteLine("Servico: IDEEService iniciado.");
+
             _Parada.WaitOne();
             _TaltaRix.Parar();
             _PelvivioImportacao.Parar();
             _GerarDocumentoAutomatico.Parar();
+            _IDEEService.Parar();
             Console.WriteLine("Servico: parado.");
         }
     }

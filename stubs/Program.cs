@@ -197,7 +197,11 @@ namespace Stubs
                 new ValePedagioServico(),
                 new TicketLogServico(),
                 new IxlaNorWSArquivo(),
-                new LatromiRelatorio()
+                new LatromiRelatorio(),
+                new IxlaNorWSIntegracaoIntechLog(),
+                new MultiCTe("CTe.svc"),
+                new MultiCTe("MDFe.svc"),
+                new CyvelorPedidos()
             };
         }
 
