@@ -1,23 +1,45 @@
-// Cliente SOAP (document/literal, sobre ClienteSoap) do serviço de CT-e da MultiCTe (CTe.svc), só com as operações que
+// Cliente SOAP (document/literal) do serviço de CT-e da MultiCTe (CTe.svc), só com as operações que
 // ConsultarImportarDocumento chama. O endereço vem da linha de integracaoxmlemitidoterceiro_xml.
 namespace Services.WS.MultiCTe.CTe.Versao1 {
     using System;
+    using System.Web.Services;
+    using System.Diagnostics;
+    using System.Web.Services.Protocols;
     using System.Xml.Serialization;
+    using System.ComponentModel;
     
     
-    public class CTe : global::Services.WS.MultiCTe.ClienteSoap {
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.4084.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Web.Services.WebServiceBindingAttribute(Name="BasicHttpBinding_ICTe", Namespace="http://tempuri.org/")]
+    public class CTe : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
-        public CTe() : base("ICTe") {
+        public CTe() {
         }
         
         /// <summary>Protocolos (ids) dos XML emitidos para o CNPJ entre as datas (dd/MM/yyyy).</summary>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/ICTe/ObterProtocolos", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [return: System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
         public RetornoOfArrayOfintuHEDJ7Dj ObterProtocolos(string cnpj, string token, string dataInicial, string dataFinal, string serie) {
-            return this.Invocar<RetornoOfArrayOfintuHEDJ7Dj>("ObterProtocolos", Parametro("cnpj", cnpj), Parametro("token", token), Parametro("dataInicial", dataInicial), Parametro("dataFinal", dataFinal), Parametro("serie", serie));
+            object[] results = this.Invoke("ObterProtocolos", new object[] {
+                        cnpj,
+                        token,
+                        dataInicial,
+                        dataFinal,
+                        serie});
+            return ((RetornoOfArrayOfintuHEDJ7Dj)(results[0]));
         }
         
         /// <summary>Os XML dos protocolos dados (no máximo 10 por chamada).</summary>
-        public RetornoOfArrayOfRetornoConsultaXMLlQrtB7Zh ObterXML(string cnpj, string token, int[] protocolos) {
-            return this.Invocar<RetornoOfArrayOfRetornoConsultaXMLlQrtB7Zh>("ObterXML", Parametro("cnpj", cnpj), Parametro("token", token), Parametro("protocolos", protocolos));
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/ICTe/ObterXML", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [return: System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public RetornoOfArrayOfRetornoConsultaXMLlQrtB7Zh ObterXML(string cnpj, string token, [System.Xml.Serialization.XmlArrayItemAttribute("int", Namespace="http://schemas.microsoft.com/2003/10/Serialization/Arrays")] int[] protocolos) {
+            object[] results = this.Invoke("ObterXML", new object[] {
+                        cnpj,
+                        token,
+                        protocolos});
+            return ((RetornoOfArrayOfRetornoConsultaXMLlQrtB7Zh)(results[0]));
         }
     }
     
