@@ -21,7 +21,7 @@ namespace Repositorio.Services.DrareTro
         public volatile bool bNonStop;
         public static string EventoWindowsLog;
         public static string EventoWindowsFonte;
-        private readonly List<Thread> _Threads = new List<Thread>();
+        private readonly ControleLacos _Lacos = new ControleLacos();
         #endregion Propriedades
 
         public ConsultarImportarDocumento(string pEventoWindowsLog, string pEventoWindowsFonte)
@@ -38,17 +38,11 @@ namespace Repositorio.Services.DrareTro
         public void Iniciar()
         {
             bNonStop = true;
-            var _Lacos = new List<ThreadStart> { ThreadIntegracaoIntechLog };
+            _Lacos.Iniciar(ThreadIntegracaoIntechLog);
             if (ParametroSistema.HabilitarIntegracaoCYVELOR)
-                _Lacos.Add(ThreadIntegracaoCYVELOR);
+                _Lacos.Iniciar(ThreadIntegracaoCYVELOR);
             if (ParametroSistema.HabilitarImportacaoMULTICTE)
-                _Lacos.Add(ThreadImportacaoMULTICTE);
-            foreach (var _Laco in _Lacos)
-            {
-                var _Thread = new Thread(_Laco) { IsBackground = true, Name = _Laco.Method.Name };
-                _Threads.Add(_Thread);
-                _Thread.Start();
-            }
+                _Lacos.Iniciar(ThreadImportacaoMULTICTE);
         }
 
         /// <summary>
@@ -57,14 +51,7 @@ namespace Repositorio.Services.DrareTro
         public void Parar(int pEsperaMilissegundos = 5000)
         {
             bNonStop = false;
-            var _Limite = DateTime.Now.AddMilliseconds(pEsperaMilissegundos);
-            foreach (var _Thread in _Threads.ToList())
-            {
-                var _Restante = _Limite - DateTime.Now;
-                if (_Restante > TimeSpan.Zero)
-                    _Thread.Join(_Restante);
-            }
-            _Threads.Clear();
+            _Lacos.Parar(pEsperaMilissegundos);
         }
         #endregion Início e parada
 

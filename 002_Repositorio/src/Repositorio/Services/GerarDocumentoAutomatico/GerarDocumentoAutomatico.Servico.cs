@@ -30,7 +30,7 @@ namespace Repositorio.Services.GerarDocumentoAutomatico
         public string EventoWindowsLog;
         public string EventoWindowsFonte;
         public global::Repositorio.Services.Maintenance.GerarDocumentoAutomatico ParametroSistema;
-        private readonly List<Thread> _Threads = new List<Thread>();
+        private readonly ControleLacos _Lacos = new ControleLacos();
         #endregion Propriedades
 
         public GerarDocumentoAutomatico(string pEventoWindowsLog, string pEventoWindowsFonte)
@@ -49,9 +49,7 @@ namespace Repositorio.Services.GerarDocumentoAutomatico
             bNonStop = true;
             if (!ParametroSistema.ProcessarGerarProgramacaoEmbarque)
                 return;
-            var _Thread = new Thread(ExecutarProcedimentoGerarProgramacaoEmbarque) { IsBackground = true, Name = "ExecutarProcedimentoGerarProgramacaoEmbarque" };
-            _Threads.Add(_Thread);
-            _Thread.Start();
+            _Lacos.Iniciar(ExecutarProcedimentoGerarProgramacaoEmbarque);
         }
 
         /// <summary>
@@ -60,14 +58,7 @@ namespace Repositorio.Services.GerarDocumentoAutomatico
         public void Parar(int pEsperaMilissegundos = 5000)
         {
             bNonStop = false;
-            var _Limite = DateTime.Now.AddMilliseconds(pEsperaMilissegundos);
-            foreach (var _Thread in _Threads.ToList())
-            {
-                var _Restante = _Limite - DateTime.Now;
-                if (_Restante > TimeSpan.Zero)
-                    _Thread.Join(_Restante);
-            }
-            _Threads.Clear();
+            _Lacos.Parar(pEsperaMilissegundos);
         }
         #endregion Início e parada
 

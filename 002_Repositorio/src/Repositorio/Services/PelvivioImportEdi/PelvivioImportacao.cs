@@ -25,7 +25,7 @@ namespace Repositorio.Services.PelvivioImportEdi
         public string EventoWindowsLog;
         public string EventoWindowsFonte;
         public global::Repositorio.Services.Maintenance.PelvivioImportaNotaFiscalSimples ParametroSistema;
-        private Thread _Thread;
+        private readonly ControleLacos _Lacos = new ControleLacos();
         #endregion Propriedades
 
         public PelvivioImportacao(string pEventoWindowsLog, string pEventoWindowsFonte)
@@ -40,17 +40,14 @@ namespace Repositorio.Services.PelvivioImportEdi
         public void Iniciar()
         {
             bNonStop = true;
-            _Thread = new Thread(ExecutarProcedimentoImportarEdi) { IsBackground = true, Name = "ExecutarProcedimentoImportarEdi" };
-            _Thread.Start();
+            _Lacos.Iniciar(ExecutarProcedimentoImportarEdi);
         }
 
         /// <summary>Pede a parada do laço e espera, até o tempo dado, a passada em execução.</summary>
         public void Parar(int pEsperaMilissegundos = 5000)
         {
             bNonStop = false;
-            if (_Thread != null)
-                _Thread.Join(pEsperaMilissegundos);
-            _Thread = null;
+            _Lacos.Parar(pEsperaMilissegundos);
         }
         #endregion Início e parada
 

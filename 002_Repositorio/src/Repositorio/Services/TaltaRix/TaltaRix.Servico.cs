@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
+using Repositorio.Util;
 
 namespace Repositorio.Services.TaltaRix
 {
@@ -18,7 +19,7 @@ namespace Repositorio.Services.TaltaRix
         public string cUrlIxlaNorWS;
         public int qtdEmailsEnviadosHora;
         public List<ControleExecucaoThread> ControleExecucaoThreadProcessarImportacao = new List<ControleExecucaoThread>();
-        private readonly List<Thread> _Threads = new List<Thread>();
+        private readonly ControleLacos _Lacos = new ControleLacos();
         #endregion Propriedades
 
         public class ControleExecucaoThread
@@ -53,8 +54,7 @@ namespace Repositorio.Services.TaltaRix
         public void Iniciar()
         {
             bNonStop = true;
-            var _Lacos = new List<ThreadStart>
-            {
+            _Lacos.Iniciar(
                 ExecutarProcedimentoProcessarImportacao,
                 ExecutarProcedimentoProcessarIntegrarCadastroGlobus,
                 ExecutarProcedimentoProcessarLatromiLogins,
@@ -62,14 +62,7 @@ namespace Repositorio.Services.TaltaRix
                 ExecutarProcedimentoRemoverArquivoAntigo,
                 ExecutarProcedimentoProcessarVerificarLicenca,
                 ExecutarProcedimentoProcessarExportacaoArquivo,
-                ExecutarProcedimentoProcessarExportacaoDocumento
-            };
-            foreach (var _Laco in _Lacos)
-            {
-                var _Thread = new Thread(_Laco) { IsBackground = true, Name = _Laco.Method.Name };
-                _Threads.Add(_Thread);
-                _Thread.Start();
-            }
+                ExecutarProcedimentoProcessarExportacaoDocumento);
         }
 
         /// <summary>
@@ -78,14 +71,7 @@ namespace Repositorio.Services.TaltaRix
         public void Parar(int pEsperaMilissegundos = 5000)
         {
             bNonStop = false;
-            var _Limite = DateTime.Now.AddMilliseconds(pEsperaMilissegundos);
-            foreach (var _Thread in _Threads.ToList())
-            {
-                var _Restante = _Limite - DateTime.Now;
-                if (_Restante > TimeSpan.Zero)
-                    _Thread.Join(_Restante);
-            }
-            _Threads.Clear();
+            _Lacos.Parar(pEsperaMilissegundos);
         }
         #endregion Início e parada
 
