@@ -16,6 +16,7 @@ using System.Net;
 using System.Security.Authentication;
 using System.Text;
 using System.Threading;
+using System.Windows.Forms;
 using System.Xml.Serialization;
 
 namespace Repositorio.Services.TaltaRix;
