@@ -12,7 +12,6 @@ namespace Repositorio.DAL.Repositorios
     public class pre_notafiscalsimplesRepositorio : RepositorioBase<pre_notafiscalsimples>
     {
         #region Propriedades
-        private readonly Transacao _TransacaoPropria;
         private readonly Action<string> _Log;
         #endregion Propriedades
 
@@ -24,20 +23,9 @@ namespace Repositorio.DAL.Repositorios
 
         /// <summary>Com conexão própria (fora da transação do chamador), fechada quando o repositório é coletado.</summary>
         public pre_notafiscalsimplesRepositorio(Action<string> pLog)
-            : this(new Transacao(pLog))
+            : base(pLog)
         {
             _Log = pLog;
-        }
-
-        private pre_notafiscalsimplesRepositorio(Transacao pTransacao)
-            : base(pTransacao.getContext())
-        {
-            _TransacaoPropria = pTransacao;
-        }
-
-        ~pre_notafiscalsimplesRepositorio()
-        {
-            _TransacaoPropria?.Dispose();
         }
         #endregion Construtores
 

@@ -7,8 +7,6 @@ namespace Repositorio.DAL.Repositorios
 {
     public class pre_notafiscalsimples_erroRepositorio : RepositorioBase<pre_notafiscalsimples_erro>
     {
-        private readonly Transacao _TransacaoPropria;
-
         public pre_notafiscalsimples_erroRepositorio(ContextoDados pContexto)
             : base(pContexto)
         {
@@ -16,19 +14,8 @@ namespace Repositorio.DAL.Repositorios
 
         /// <summary>Com conexão própria (fora da transação do chamador), fechada quando o repositório é coletado.</summary>
         public pre_notafiscalsimples_erroRepositorio(Action<string> pLog)
-            : this(new Transacao(pLog))
+            : base(pLog)
         {
-        }
-
-        private pre_notafiscalsimples_erroRepositorio(Transacao pTransacao)
-            : base(pTransacao.getContext())
-        {
-            _TransacaoPropria = pTransacao;
-        }
-
-        ~pre_notafiscalsimples_erroRepositorio()
-        {
-            _TransacaoPropria?.Dispose();
         }
 
         /// <summary>Grava na hora uma mensagem de retorno da pré-nota pIdNota.</summary>

@@ -17,11 +17,29 @@ namespace Repositorio.DAL.Repositorios.Base
         #region Propriedades
         protected ContextoDados Contexto { get; private set; }
         private readonly List<Action> _Pendentes = new List<Action>();
+        /// <summary>Conexão própria, aberta pelo construtor que recebe só o log.</summary>
+        private readonly Transacao _TransacaoPropria;
         #endregion Propriedades
 
         public RepositorioBase(ContextoDados pContexto)
         {
             Contexto = pContexto;
+            GC.SuppressFinalize(this);
+        }
+
+        /// <summary>
+        /// Com conexão própria (ConnDB), fora da transação do chamador, pLog recebendo os comandos SQL; fechada no Dispose
+        /// ou, quando o chamador não o chama, quando o repositório é coletado.
+        /// </summary>
+        public RepositorioBase(Action<string> pLog)
+        {
+            _TransacaoPropria = new Transacao(pLog);
+            Contexto = _TransacaoPropria.getContext();
+        }
+
+        ~RepositorioBase()
+        {
+            _TransacaoPropria?.Dispose();
         }
 
         #region Consultas
@@ -125,6 +143,11 @@ namespace Repositorio.DAL.Repositorios.Base
         public void Dispose()
         {
             _Pendentes.Clear();
+            if (_TransacaoPropria != null)
+            {
+                _TransacaoPropria.Dispose();
+                GC.SuppressFinalize(this);
+            }
         }
     }
 }
