@@ -3,7 +3,10 @@
 // Não é o serviço real: guarda em memória os contratos de frete e adiantamentos enviados, as parcelas (semeadas por
 // POST _parcelas com [{grupo, empresa, filial, unidade, sequencia, usuarioMark}]), as rotas e as tags, e responde a
 // situação de cada um; uma operação sobre o que não existe (ou numa situação que não a permite) volta Sucesso = false,
-// SituacaoEnvio 2. GET _contratos e _parcelas mostram o estado; POST _contratos {"g/e/seq": "PENDENTE"} semeia contratos.
+// SituacaoEnvio 2. GET _contratos e _parcelas mostram o estado; POST _contratos {"g/e/seq": "PENDENTE"} semeia contratos,
+// POST _tags {"numero da tag": "placa"} semeia tags. Uma rota incluída recebe o código ROTA<n>; o valor do vale-pedágio
+// de uma rota incluída é 5,40 por eixo (os dígitos da categoria; 2 sem eles) em (trajeto % 5) + 1 praças, em dobro
+// com pIdaVolta 1. O RNTRC de um cadastro com CPF (11 dígitos) ou CNPJ (14) está ATIVO.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -19,7 +22,8 @@ namespace Stubs
         /// <summary>Contratos de frete e adiantamentos avulsos, por "grupo/empresa/sequenciaPEF": situação.</summary>
         private readonly Dictionary<string, string> contratos = new Dictionary<string, string>();
         private readonly Dictionary<string, Dictionary<string, object>> parcelas = new Dictionary<string, Dictionary<string, object>>();
-        private readonly HashSet<string> rotas = new HashSet<string>();
+        /// <summary>Rotas incluídas: "administradora/trajeto" -> código da rota.</summary>
+        private readonly Dictionary<string, string> rotas = new Dictionary<string, string>();
         /// <summary>Tags aderidas: número da tag -> placa.</summary>
         private readonly Dictionary<string, string> tags = new Dictionary<string, string>();
         #endregion Atributos
@@ -34,6 +38,13 @@ namespace Stubs
                 if (pRequisicao.metodo == "POST")
                     foreach (var _Semeado in pRequisicao.CorpoJson() ?? new Dictionary<string, object>()) contratos[_Semeado.Key] = Convert.ToString(_Semeado.Value);
                 pRequisicao.Responder(200, contratos);
+                return;
+            }
+            if (pCaminho == "_tags")
+            {
+                if (!pRequisicao.ExigirMetodo("POST")) return;
+                foreach (var _Semeada in pRequisicao.CorpoJson() ?? new Dictionary<string, object>()) tags[_Semeada.Key] = Convert.ToString(_Semeada.Value);
+                pRequisicao.Responder(200, tags);
                 return;
             }
             if (pCaminho == "_parcelas")
@@ -114,34 +125,38 @@ namespace Stubs
                 case "VerificaStatusParcelaAdiantamentosEfetivados":
                     _Resultado = Retorno(true, string.Format("{0} parcela(s) paga(s) na unidade {1}.", parcelas.Count(p => p.Key.StartsWith(_Unidade + "/") && (int)p.Value["situacao"] == 4), _Unidade)); break;
                 case "IncluirRota":
-                    rotas.Add(_P("pAdministradora") + "/" + _P("pTrajeto"));
-                    _Resultado = new XElement[0]; break;
+                    string _Rota = _P("pAdministradora") + "/" + _P("pTrajeto");
+                    if (!rotas.ContainsKey(_Rota)) rotas[_Rota] = "ROTA" + (rotas.Count + 1);
+                    _Resultado = Campos(true, string.Format("Trajeto {0} incluído na administradora {1}.", _P("pTrajeto"), _P("pAdministradora")), "CodigoRota", rotas[_Rota]); break;
                 case "BuscarValorValePedagio":
-                    if (!rotas.Contains(_P("pAdministradora") + "/" + _P("pTrajeto")))
+                    if (!rotas.ContainsKey(_P("pAdministradora") + "/" + _P("pTrajeto")))
                     {
-                        Falha(pRequisicao, string.Format("Trajeto {0} não incluído na administradora {1}.", _P("pTrajeto"), _P("pAdministradora")));
-                        return;
+                        _Resultado = Campos(false, string.Format("Trajeto {0} não incluído na administradora {1}.", _P("pTrajeto"), _P("pAdministradora")));
+                        break;
                     }
-                    _Resultado = new XElement[0]; break;
+                    string _Digitos = new string((_P("pCategoriaVeiculo") ?? "").Where(char.IsDigit).ToArray());
+                    decimal _Valor = 5.40m * (_Digitos.Length > 0 ? int.Parse(_Digitos) : 2) * (int.Parse(_P("pTrajeto")) % 5 + 1) * (_P("pIdaVolta") == "1" ? 2 : 1);
+                    _Resultado = Campos(true, "Valor calculado.", "CodigoRota", rotas[_P("pAdministradora") + "/" + _P("pTrajeto")], "ValorPedagio", _Valor.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture)); break;
                 case "ConsultarRNTRC":
-                    if (string.IsNullOrWhiteSpace(_P("pCodigoCadastro")))
-                    {
-                        Falha(pRequisicao, "Cadastro não informado.");
-                        return;
-                    }
-                    _Resultado = new XElement[0]; break;
+                    string _Cadastro = new string((_P("pCodigoCadastro") ?? "").Where(char.IsDigit).ToArray());
+                    _Resultado = _Cadastro.Length == 11 || _Cadastro.Length == 14
+                        ? Campos(true, "RNTRC do cadastro " + _Cadastro + ": ATIVO.", "SituacaoRNTRC", "ATIVO")
+                        : Campos(false, "Cadastro " + _P("pCodigoCadastro") + " sem RNTRC."); break;
                 case "IncluirAdesaoTagPedagio":
                 case "ConsultarTagPedagio":
+                    string _Numero = _P("pNumeroTag") ?? "";
+                    if (_Numero.Length == 0 && _Nome == "ConsultarTagPedagio")
+                        _Numero = tags.Where(t => t.Value == _P("pPlaca")).Select(t => t.Key).FirstOrDefault() ?? "";
                     string _Placa;
-                    bool _Existe = tags.TryGetValue(_P("pNumeroTag") ?? "", out _Placa);
-                    if (_Nome == "IncluirAdesaoTagPedagio" && (!_Existe || _Placa == _P("pPlaca")))
-                        tags[_P("pNumeroTag") ?? ""] = _P("pPlaca");
-                    else if (!_Existe || _Placa != _P("pPlaca"))
+                    bool _Existe = tags.TryGetValue(_Numero, out _Placa);
+                    if (_Nome == "IncluirAdesaoTagPedagio" && _Numero.Length > 0 && !_Existe)
+                        tags[_Numero] = _Placa = _P("pPlaca");
+                    if (!tags.ContainsKey(_Numero) || (!string.IsNullOrEmpty(_P("pPlaca")) && _Placa != _P("pPlaca")))
                     {
-                        Falha(pRequisicao, string.Format("Tag {0} {1}.", _P("pNumeroTag"), _Existe ? "aderida à placa " + _Placa : "não aderida"));
-                        return;
+                        _Resultado = Campos(false, string.Format("Tag {0} {1}.", _P("pNumeroTag"), _Existe ? "aderida à placa " + _Placa : "não aderida"), "NumeroTag", _P("pNumeroTag"), "Placa", _P("pPlaca"));
+                        break;
                     }
-                    _Resultado = new XElement[0]; break;
+                    _Resultado = Campos(true, "Tag " + _Numero + " ATIVA na placa " + _Placa + ".", "NumeroTag", _Numero, "Placa", _Placa, "Situacao", "ATIVA"); break;
                 default:
                     Falha(pRequisicao, "Operação desconhecida: " + _Nome);
                     return;
@@ -176,6 +191,15 @@ namespace Stubs
                 for (int i = 0; i < _Nomes.Length; i++) _Campos.Add(new XElement(Ns + _Nomes[i], _Partes[i]));
             }
             if (pSituacao != null) _Campos.Add(new XElement(Ns + "CodigoSituacaoAdministradora", pSituacao));
+            return _Campos.ToArray();
+        }
+
+        /// <summary>Sucesso, MensagemCompleta e os pares nome/valor seguintes (retornos de rota e de tag).</summary>
+        private static XElement[] Campos(bool pSucesso, string pMensagem, params string[] pNomesValores)
+        {
+            var _Campos = new List<XElement> { new XElement(Ns + "Sucesso", pSucesso ? "true" : "false"), new XElement(Ns + "MensagemCompleta", pMensagem) };
+            for (int i = 0; i + 1 < pNomesValores.Length; i += 2)
+                if (pNomesValores[i + 1] != null) _Campos.Add(new XElement(Ns + pNomesValores[i], pNomesValores[i + 1]));
             return _Campos.ToArray();
         }
 

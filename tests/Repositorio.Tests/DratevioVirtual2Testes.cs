@@ -198,7 +198,13 @@ namespace Repositorio.Tests
         public void NFeSemChaveOuCTeRecusado_NaoTransmiteOLote()
         {
             PrepararLote();
-            Apoio.Valor("UPDATE public.conhecimento_notafiscal SET chaveacessonfe = NULL");
+            // segundo CT-e do lote, com a NF-e sem chave; o primeiro está bom
+            Apoio.Valor(@"CREATE TEMP TABLE d AS SELECT * FROM public.documentoeletronicolote_documento;
+                UPDATE d SET numero = 1235, chaveacesso = '35261211222333000181570010000012351000012350';
+                INSERT INTO public.documentoeletronicolote_documento SELECT * FROM d;
+                CREATE TEMP TABLE n AS SELECT * FROM public.conhecimento_notafiscal;
+                UPDATE n SET numero = 1235, chaveacessonfe = NULL;
+                INSERT INTO public.conhecimento_notafiscal SELECT * FROM n;");
             using (var _Cliente = NovoCliente())
             {
                 var _SemChave = _Cliente.EnviarLoteDocumentoEletronicoLote(ChaveWS, 1, 1, "SP", 2, 7);

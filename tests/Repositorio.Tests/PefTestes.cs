@@ -166,7 +166,23 @@ namespace Repositorio.Tests
                 Assert.False(_Retorno.Sucesso);
                 Assert.Equal(global::Services.WS.PEF.SituacaoEnvio.Item2, _Retorno.SituacaoEnvio);
                 Assert.Equal("Contrato de frete 1/1/99 não encontrado.", _Retorno.MensagemCompleta);
-                Assert.Null(_Pef.ConsultarTagPedagio(1, 1, "T1", "ABC1D23", "12345678909", 50));
+            }
+        }
+
+        [Fact]
+        public void PEF_TagAderidaEConsultada_VoltaComPlacaESituacao()
+        {
+            Preparar(50);
+            using (var _Pef = new PEF(null, "Application", "IxlaNorWS"))
+            {
+                Assert.True(_Pef.IncluirAdesaoTagPedagio(1, 1, 1, 1, "12345678909", "ABC1D23", "7", "T1", 50).Sucesso);
+
+                var _Tag = _Pef.ConsultarTagPedagio(1, 1, "T1", "ABC1D23", "12345678909", 50);
+                var _Desconhecida = _Pef.ConsultarTagPedagio(1, 1, "T9", "ABC1D23", "12345678909", 50);
+
+                Assert.Equal("T1|ABC1D23|ATIVA", _Tag.NumeroTag + "|" + _Tag.Placa + "|" + _Tag.Situacao);
+                Assert.False(_Desconhecida.Sucesso);
+                Assert.Equal("Tag T9 não aderida.", _Desconhecida.MensagemCompleta);
             }
         }
 

@@ -99,15 +99,23 @@ namespace Repositorio.Tests
         }
 
         [Fact]
-        public void Edi2010_PedagioViraPreNotaComProdutoPadrao()
+        public void Edi2010_PedagioViraPreNotaDoFornecedorDaProgramacaoUmaVezSo()
         {
+            // a nota traz o CNPJ da concessionária; o fornecedor é o CNPJ da programação
+            const string Pedagio = "201;02333444000155;98001;06122026;ABC1234;23.40;PRACA JACAREI KM 165\n";
             Preparar(2, 2010, "44555666000199");
-            Arquivo("pedagio.txt", "000;PED-77;06122026\n201;44555666000199 ;98001;06122026;ABC1234;23.40;PRACA JACAREI KM 165\n");
+            Apoio.Valor("INSERT INTO public.planoconta_habilitado_centrocusto VALUES (1, 1, 3301, 55)");
+            Arquivo("pedagio.txt", "000;PED-77;06122026\n" + Pedagio);
+            Passada();
+            Arquivo("pedagio2.txt", "000;PED-78;07122026\n" + Pedagio);
 
             Passada();
 
             Assert.Equal("44555666000199|98001|23.40|40", Apoio.Valor("SELECT concat_ws('|', fornecedor, numero, valortotal, tipodocumento) FROM public.pre_notafiscalsimples"));
             Assert.Equal("900|9|91|3301|PRACA JACAREI KM 165", Apoio.Valor("SELECT concat_ws('|', produto, grupoproduto, subgrupoproduto, reduzido, complementodescricaoproduto) FROM public.pre_notafiscalsimples_item"));
+            Assert.Equal(0, Apoio.Contar("SELECT 1 FROM public.pre_notafiscalsimples_erro"));
+            Assert.Equal(1, Apoio.Contar("SELECT 1 FROM public.notafiscalsimples"));
+            Assert.Equal(1, Apoio.Contar("SELECT 1 FROM public.ediprogramacao_log WHERE mensagem LIKE 'Nota número: 98001 %já importada'"));
         }
 
         [Fact]

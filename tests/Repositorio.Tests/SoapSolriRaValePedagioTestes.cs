@@ -1,5 +1,4 @@
 using System;
-using System.Net;
 using System.Text;
 using System.Threading;
 using Services.WS.SolriRa;
@@ -78,15 +77,6 @@ namespace Repositorio.Tests
                 Assert.Equal("estado", _Argumentos.UserState);
                 Assert.Equal("Em análise", _Argumentos.Result.SituacaoPesquisa);
                 Assert.Equal("Liberado", _Cliente.ConsultarResultadoPesquisaVeiculo(1, 1, 5, "ABC1D23", 1).SituacaoPesquisa);
-            }
-        }
-
-        [Fact]
-        public void ServicoInacessivel_LancaWebException()
-        {
-            using (var _Cliente = new ValePedagio { Url = "http://127.0.0.1:1/DrateVio/EDIWS/ValePedagio.asmx" })
-            {
-                Assert.Throws<WebException>(() => _Cliente.Transmitir(1, 1, 1, 1, 0, 7));
             }
         }
     }

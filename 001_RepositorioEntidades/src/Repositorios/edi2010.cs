@@ -7,6 +7,8 @@ namespace Repositorio.Entidades.Repositorios
     /// <code>
     /// 201;CNPJ da concessionária;número da nota;data de emissão (ddMMyyyy);placa;valor;praça de pedágio
     /// </code>
+    /// O CNPJ da concessionária não é lido: o fornecedor da nota de pedágio é o CNPJ da programação (ediprogramacao.cnpjcpfcodigo),
+    /// que a importação usa para achar a nota já importada, os parâmetros e o fornecedor da pré-nota.
     /// Ex.: 201;44555666000199;98001;06122026;ABC1234;23.40;PRACA JACAREI KM 165
     /// </summary>
     public class edi2010 : Edi
@@ -17,7 +19,6 @@ namespace Repositorio.Entidades.Repositorios
                 return null;
             return new pre_notafiscalsimples
             {
-                fornecedor = Texto(pCampos, 1),
                 numero = Inteiro(pCampos, 2),
                 dtemissao = Data(pCampos, 3),
                 veiculo = Texto(pCampos, 4),

@@ -235,7 +235,7 @@ namespace Repositorio.Services.PelvivioImportaNotaFiscalSimples
                             #region GRAVA DADOS NA PRE NOTA
 
                             var veiculoTypeRetorno = new veiculoRepositorio(t.getContext()).Find(arquivoNota.veiculo);
-                            if (arquivoNota.fornecedor == null)
+                            if (arquivoNota.fornecedor == null && agenda.tipoimportacao == (int)enuVerificaArquivoImportar.Abastecimento)
                             {
                                 pre_notafiscalsimples_erroTipoRepositorio.insereErro("Fornecedor não localizado no arquivo ", (int)id, (int)enuTipoIconeRetorno.Error, (int)enuNomeTelaRetorno.NotaFiscalSimples);
                                 status = (int)enuStatusNotaFiscalSimples.NotaErro;

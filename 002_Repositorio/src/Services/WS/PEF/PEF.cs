@@ -327,10 +327,30 @@ namespace Services.WS.PEF {
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="DrateVio")]
     public class RetornoWSRoterizacao {
+        
+        public bool Sucesso { get; set; }
+        
+        public string MensagemCompleta { get; set; }
+        
+        public string CodigoRota { get; set; }
+        
+        public decimal ValorPedagio { get; set; }
+        
+        public string SituacaoRNTRC { get; set; }
     }
     
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="DrateVio")]
     public class RetornoWSTag {
+        
+        public bool Sucesso { get; set; }
+        
+        public string MensagemCompleta { get; set; }
+        
+        public string NumeroTag { get; set; }
+        
+        public string Placa { get; set; }
+        
+        public string Situacao { get; set; }
     }
 }

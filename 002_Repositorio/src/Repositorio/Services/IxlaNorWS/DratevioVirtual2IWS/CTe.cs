@@ -53,20 +53,27 @@ namespace Repositorio.Services.IxlaNorWS.DratevioVirtual2IWS
                 return _Retorno;
             }
 
+            // todos os XML são montados antes do primeiro envio: um CT-e que não se monta aborta o lote sem nada enviado
+            List<XmlDocument> _Xmls = new List<XmlDocument>();
+            foreach (var _Documento in _Documentos)
+            {
+                XmlEnvio _XmlEnvio = new XmlEnvio();
+                _Xmls.Add(_XmlEnvio.GerarEnvioCTe(pTransacao, pLog, _Documento));
+                foreach (var _Mensagem in _XmlEnvio.Mensagens)
+                {
+                    pLog.GravarLog(enuTipoLog.Warning, this.ToString() + ".EnviarLoteDocumentoEletronicoLote", _Mensagem.ToString(), null,
+                        pTipoDocumento, _Documento.grupo, _Documento.empresa, _Documento.filial, _Documento.unidade, _Documento.diferenciadornumero,
+                        _Documento.serie, _Documento.numero, _Documento.chaveacesso);
+                }
+            }
+
             List<string> _Recusas = new List<string>();
             using (DrateVioVirtual2 _Servico = NovoServico())
             {
-                foreach (var _Documento in _Documentos)
+                for (int i = 0; i < _Documentos.Count; i++)
                 {
-                    XmlEnvio _XmlEnvio = new XmlEnvio();
-                    XmlDocument _Xml = _XmlEnvio.GerarEnvioCTe(pTransacao, pLog, _Documento);
-                    foreach (var _Mensagem in _XmlEnvio.Mensagens)
-                    {
-                        pLog.GravarLog(enuTipoLog.Warning, this.ToString() + ".EnviarLoteDocumentoEletronicoLote", _Mensagem.ToString(), null,
-                            pTipoDocumento, _Documento.grupo, _Documento.empresa, _Documento.filial, _Documento.unidade, _Documento.diferenciadornumero,
-                            _Documento.serie, _Documento.numero, _Documento.chaveacesso);
-                    }
-
+                    var _Documento = _Documentos[i];
+                    XmlDocument _Xml = _Xmls[i];
                     var _Envio = _Servico.EnviarDocumentoEletronicoXml(pChaveAcessoWS, pTipoDocumento, _Documento.grupo.Value, _Documento.empresa.Value,
                         _Documento.filial.Value, _Documento.unidade.Value, _Documento.diferenciadornumero.Value, _Documento.serie.Value,
                         _Documento.numero.Value, pUF, pNumeroLote, _Xml.OuterXml);
