@@ -5,7 +5,6 @@
 // Controle: GET _documentos, GET _lotes, POST _status {"emOperacao": false} (serviço fora de operação).
 using System;
 using System.Collections.Generic;
-using System.Globalization;
 using System.Linq;
 using System.Security;
 using System.Text;
@@ -30,7 +29,6 @@ namespace Stubs
         #endregion Tipos
 
         #region Atributos
-        private const string Ns = "DrateVio";
         private readonly List<Documento> documentos = new List<Documento>();
         /// <summary>Lotes recebidos: chave "grupo|empresa|uf|tipo|lote" -> recibo.</summary>
         private readonly Dictionary<string, long> lotes = new Dictionary<string, long>();
@@ -48,7 +46,7 @@ namespace Stubs
             switch (pCaminho)
             {
                 case "":
-                    if (pRequisicao.ExigirMetodo("POST")) AtenderSoap(pRequisicao);
+                    AtenderSoap(pRequisicao);
                     return;
                 case "_documentos":
                     pRequisicao.Responder(200, documentos.Select(d => new { d.chave, d.grupo, d.empresa, d.filial, d.unidade, d.serie, d.numero, d.numeroLote, d.situacao, d.xml }).ToList());
@@ -69,18 +67,16 @@ namespace Stubs
 
         private void AtenderSoap(Requisicao pRequisicao)
         {
-            XmlDocument _Envelope = new XmlDocument();
-            _Envelope.LoadXml(pRequisicao.corpo);
-            XmlElement _Operacao = _Envelope.DocumentElement.ChildNodes.OfType<XmlElement>().First(e => e.LocalName == "Body")
-                .ChildNodes.OfType<XmlElement>().First();
-            Dictionary<string, string> _P = _Operacao.ChildNodes.OfType<XmlElement>().ToDictionary(e => e.LocalName, e => e.InnerText);
-            string _Resultado = Executar(_Operacao.LocalName, _P);
+            string _Operacao;
+            Dictionary<string, string> _P;
+            if (!SoapDrateVio.Ler(pRequisicao, out _Operacao, out _P)) return;
+            string _Resultado = Executar(_Operacao, _P);
             if (_Resultado == null)
             {
-                pRequisicao.ResponderTexto(500, Falha("Operação " + _Operacao.LocalName + " não existe."), "text/xml; charset=utf-8");
+                SoapDrateVio.Falha(pRequisicao, "soap:Client", "Operação " + _Operacao + " não existe.");
                 return;
             }
-            pRequisicao.ResponderTexto(200, Envelope(string.Format("<{0}Response xmlns=\"{1}\"><{0}Result>{2}</{0}Result></{0}Response>", _Operacao.LocalName, Ns, _Resultado)), "text/xml; charset=utf-8");
+            SoapDrateVio.ResponderXml(pRequisicao, _Operacao, _Resultado);
         }
         #endregion Atender
 
@@ -111,7 +107,7 @@ namespace Stubs
                     return ReceberDocumento(pP);
                 case "RetornoRecepcaoDocumentoEletronicoLote":
                     {
-                        long _Recibo = Longo(pP, "numeroRecibo");
+                        long _Recibo = SoapDrateVio.Long(pP, "numeroRecibo");
                         return recibos.Contains(_Recibo)
                             ? Retorno("1", "Recibo " + _Recibo + ": lote processado.", _Recibo)
                             : Retorno("2", "Recibo " + _Recibo + " não encontrado.", _Recibo);
@@ -131,12 +127,12 @@ namespace Stubs
                     return Texto(XmlCancelamento(PorChave(Valor(pP, "chaveAcessoDocumento"))));
                 case "ExportXmlDynamic":
                     {
-                        Documento _D = documentos.FirstOrDefault(d => d.tipoDocumento == Inteiro(pP, "tipoDocumento") && MesmasChaves(d, pP, "numeroSequencia"));
-                        return Texto(Inteiro(pP, "finalidade") == 2 ? XmlCancelamento(_D) : (_D == null ? "" : _D.xml));
+                        Documento _D = documentos.FirstOrDefault(d => d.tipoDocumento == SoapDrateVio.Int(pP, "tipoDocumento") && MesmasChaves(d, pP, "numeroSequencia"));
+                        return Texto(SoapDrateVio.Int(pP, "finalidade") == 2 ? XmlCancelamento(_D) : (_D == null ? "" : _D.xml));
                     }
                 case "CancelamentoDocumentoEletronico":
                     {
-                        Documento _D = documentos.FirstOrDefault(d => d.tipoDocumento == Inteiro(pP, "tipoDocumento") && MesmasChaves(d, pP, "numeroSequencia"));
+                        Documento _D = documentos.FirstOrDefault(d => d.tipoDocumento == SoapDrateVio.Int(pP, "tipoDocumento") && MesmasChaves(d, pP, "numeroSequencia"));
                         string _Justificativa = (Valor(pP, "justificativa") ?? "").Trim();
                         if (_D == null) return Simples(false, "Documento não encontrado.");
                         if (_D.situacao != "Autorizado") return Simples(false, "Documento " + _D.chave + " está " + _D.situacao + ".");
@@ -157,16 +153,16 @@ namespace Stubs
                     }
                 case "InutilizarFaixa":
                     {
-                        int _Inicial = Inteiro(pP, "numeroInicial"), _Final = Inteiro(pP, "numeroFinal");
+                        int _Inicial = SoapDrateVio.Int(pP, "numeroInicial"), _Final = SoapDrateVio.Int(pP, "numeroFinal");
                         if (_Final < _Inicial) return Simples(false, "Faixa inválida: número final menor que o inicial.");
-                        if (documentos.Any(d => d.grupo == Inteiro(pP, "grupo") && d.empresa == Inteiro(pP, "empresa") && d.filial == Inteiro(pP, "filial") && d.serie == Inteiro(pP, "serie") && d.numero >= _Inicial && d.numero <= _Final))
+                        if (documentos.Any(d => d.grupo == SoapDrateVio.Int(pP, "grupo") && d.empresa == SoapDrateVio.Int(pP, "empresa") && d.filial == SoapDrateVio.Int(pP, "filial") && d.serie == SoapDrateVio.Int(pP, "serie") && d.numero >= _Inicial && d.numero <= _Final))
                             return Simples(false, "A faixa contém documento autorizado.");
                         inutilizacoes.Add(string.Format("{0}/{1}-{2}", Valor(pP, "serie"), _Inicial, _Final));
                         return Simples(true, string.Format("102 - Inutilização homologada: série {0}, números {1} a {2}.", Valor(pP, "serie"), _Inicial, _Final));
                     }
                 case "InutilizarLote":
                     {
-                        var _DoLote = documentos.Where(d => d.grupo == Inteiro(pP, "grupo") && d.empresa == Inteiro(pP, "empresa") && d.uf == Valor(pP, "UF") && d.numeroLote == Longo(pP, "numeroLote")).ToList();
+                        var _DoLote = documentos.Where(d => d.grupo == SoapDrateVio.Int(pP, "grupo") && d.empresa == SoapDrateVio.Int(pP, "empresa") && d.uf == Valor(pP, "UF") && d.numeroLote == SoapDrateVio.Long(pP, "numeroLote")).ToList();
                         if (_DoLote.Count == 0) return "<RetornoDrateVioVirtual2Simples>" + Simples(false, "Lote " + Valor(pP, "numeroLote") + " não encontrado.") + "</RetornoDrateVioVirtual2Simples>";
                         StringBuilder _Itens = new StringBuilder();
                         foreach (Documento _D in _DoLote)
@@ -191,7 +187,7 @@ namespace Stubs
                 case "DownloadNFeDestinatario":
                 case "DownloadNFeDestinatarioSeq":
                     {
-                        int _Quantidade = documentos.Count(d => d.tipoDocumento != 2 && d.grupo == Inteiro(pP, "grupo") && d.empresa == Inteiro(pP, "empresa") && d.filial == Inteiro(pP, "filial"));
+                        int _Quantidade = documentos.Count(d => d.tipoDocumento != 2 && d.grupo == SoapDrateVio.Int(pP, "grupo") && d.empresa == SoapDrateVio.Int(pP, "empresa") && d.filial == SoapDrateVio.Int(pP, "filial"));
                         return Simples(true, string.Format("{0} NF-e destinada(s) à filial {1}.", _Quantidade, Valor(pP, "filial")));
                     }
                 case "DownloadNFeDistribuicaoDFe":
@@ -240,10 +236,10 @@ namespace Stubs
                 return Retorno("2", "204 - Duplicidade de CT-e: " + _Chave, 0);
             documentos.Add(new Documento
             {
-                chave = _Chave, xml = _Xml.OuterXml, tipoDocumento = Inteiro(pP, "tipoDocumento"),
-                grupo = Inteiro(pP, "grupo"), empresa = Inteiro(pP, "empresa"), filial = Inteiro(pP, "filial"), unidade = Inteiro(pP, "unidade"),
-                diferenciador = Inteiro(pP, "diferenciadorNumero"), serie = Inteiro(pP, "serie"), numero = Inteiro(pP, "numeroSequencia"),
-                uf = Valor(pP, "uf"), numeroLote = Longo(pP, "numeroLote")
+                chave = _Chave, xml = _Xml.OuterXml, tipoDocumento = SoapDrateVio.Int(pP, "tipoDocumento"),
+                grupo = SoapDrateVio.Int(pP, "grupo"), empresa = SoapDrateVio.Int(pP, "empresa"), filial = SoapDrateVio.Int(pP, "filial"), unidade = SoapDrateVio.Int(pP, "unidade"),
+                diferenciador = SoapDrateVio.Int(pP, "diferenciadorNumero"), serie = SoapDrateVio.Int(pP, "serie"), numero = SoapDrateVio.Int(pP, "numeroSequencia"),
+                uf = Valor(pP, "uf"), numeroLote = SoapDrateVio.Long(pP, "numeroLote")
             });
             long _Recibo = ++ultimoRecibo;
             recibos.Add(_Recibo);
@@ -259,8 +255,8 @@ namespace Stubs
 
         private bool MesmasChaves(Documento pD, Dictionary<string, string> pP, string pNumero)
         {
-            return pD.grupo == Inteiro(pP, "grupo") && pD.empresa == Inteiro(pP, "empresa") && pD.filial == Inteiro(pP, "filial") && pD.unidade == Inteiro(pP, "unidade")
-                && pD.diferenciador == Inteiro(pP, "diferenciadorNumero") && pD.serie == Inteiro(pP, "serie") && pD.numero == Inteiro(pP, pNumero);
+            return pD.grupo == SoapDrateVio.Int(pP, "grupo") && pD.empresa == SoapDrateVio.Int(pP, "empresa") && pD.filial == SoapDrateVio.Int(pP, "filial") && pD.unidade == SoapDrateVio.Int(pP, "unidade")
+                && pD.diferenciador == SoapDrateVio.Int(pP, "diferenciadorNumero") && pD.serie == SoapDrateVio.Int(pP, "serie") && pD.numero == SoapDrateVio.Int(pP, pNumero);
         }
 
         private static string XmlCancelamento(Documento pD)
@@ -282,18 +278,6 @@ namespace Stubs
             return pP.TryGetValue(pNome, out _Valor) ? _Valor : null;
         }
 
-        private static int Inteiro(Dictionary<string, string> pP, string pNome)
-        {
-            int _Valor;
-            return int.TryParse(Valor(pP, pNome), NumberStyles.Integer, CultureInfo.InvariantCulture, out _Valor) ? _Valor : 0;
-        }
-
-        private static long Longo(Dictionary<string, string> pP, string pNome)
-        {
-            long _Valor;
-            return long.TryParse(Valor(pP, pNome), NumberStyles.Integer, CultureInfo.InvariantCulture, out _Valor) ? _Valor : 0;
-        }
-
         private static string Texto(string pTexto)
         {
             return SecurityElement.Escape(pTexto ?? "");
@@ -309,15 +293,6 @@ namespace Stubs
             return string.Format("<SituacaoProcessamento>{0}</SituacaoProcessamento><Mensagem>{1}</Mensagem><NumeroRecibo>{2}</NumeroRecibo>", pSituacao, SecurityElement.Escape(pMensagem), pRecibo);
         }
 
-        private static string Envelope(string pCorpo)
-        {
-            return "<?xml version=\"1.0\" encoding=\"utf-8\"?><soap:Envelope xmlns:soap=\"http://schemas.xmlsoap.org/soap/envelope/\"><soap:Body>" + pCorpo + "</soap:Body></soap:Envelope>";
-        }
-
-        private static string Falha(string pMensagem)
-        {
-            return Envelope("<soap:Fault><faultcode>soap:Client</faultcode><faultstring>" + SecurityElement.Escape(pMensagem) + "</faultstring></soap:Fault>");
-        }
         #endregion Auxiliares
     }
 }

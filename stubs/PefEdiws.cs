@@ -17,8 +17,7 @@ namespace Stubs
     public class PefEdiws : IServicoStub
     {
         #region Atributos
-        private static readonly XNamespace Soap = "http://schemas.xmlsoap.org/soap/envelope/";
-        private static readonly XNamespace Ns = "DrateVio";
+        private static readonly XNamespace Ns = SoapDrateVio.Namespace;
         /// <summary>Contratos de frete e adiantamentos avulsos, por "grupo/empresa/sequenciaPEF": situação.</summary>
         private readonly Dictionary<string, string> contratos = new Dictionary<string, string>();
         private readonly Dictionary<string, Dictionary<string, object>> parcelas = new Dictionary<string, Dictionary<string, object>>();
@@ -62,27 +61,20 @@ namespace Stubs
                 pRequisicao.Responder(200, new { parcelas = parcelas.Count });
                 return;
             }
-            if (pCaminho.Length > 0 || !pRequisicao.ExigirMetodo("POST"))
+            if (pCaminho.Length > 0)
             {
-                if (pCaminho.Length > 0) pRequisicao.NaoEncontrado();
+                pRequisicao.NaoEncontrado();
                 return;
             }
 
-            XElement _Operacao;
-            try
-            {
-                _Operacao = XDocument.Parse(pRequisicao.corpo).Root.Element(Soap + "Body").Elements().First();
-            }
-            catch (Exception _Excecao)
-            {
-                Falha(pRequisicao, "Envelope SOAP inválido: " + _Excecao.Message);
-                return;
-            }
-            Func<string, string> _P = n => (string)_Operacao.Element(Ns + n);
-            string _Nome = _Operacao.Name.LocalName;
+            string _Nome;
+            Dictionary<string, string> _Parametros;
+            if (!SoapDrateVio.Ler(pRequisicao, out _Nome, out _Parametros)) return;
+            Func<string, string> _P = n => _Parametros.ContainsKey(n) ? _Parametros[n] : null;
             string _Contrato = Chave(_P("pGrupo"), _P("pEmpresa"), _P("pSequenciaPEF"));
             string _Unidade = Chave(_P("pGrupo"), _P("pEmpresa"), _P("pFilial"), _P("pUnidade"));
             string _Parcela = _Unidade + "/" + _P("pSequencia");
+            string _Rota = Chave(_P("pAdministradora"), _P("pTrajeto"));
             object _Resultado;
             switch (_Nome)
             {
@@ -125,18 +117,17 @@ namespace Stubs
                 case "VerificaStatusParcelaAdiantamentosEfetivados":
                     _Resultado = Retorno(true, string.Format("{0} parcela(s) paga(s) na unidade {1}.", parcelas.Count(p => p.Key.StartsWith(_Unidade + "/") && (int)p.Value["situacao"] == 4), _Unidade)); break;
                 case "IncluirRota":
-                    string _Rota = _P("pAdministradora") + "/" + _P("pTrajeto");
                     if (!rotas.ContainsKey(_Rota)) rotas[_Rota] = "ROTA" + (rotas.Count + 1);
                     _Resultado = Campos(true, string.Format("Trajeto {0} incluído na administradora {1}.", _P("pTrajeto"), _P("pAdministradora")), "CodigoRota", rotas[_Rota]); break;
                 case "BuscarValorValePedagio":
-                    if (!rotas.ContainsKey(_P("pAdministradora") + "/" + _P("pTrajeto")))
+                    if (!rotas.ContainsKey(_Rota))
                     {
                         _Resultado = Campos(false, string.Format("Trajeto {0} não incluído na administradora {1}.", _P("pTrajeto"), _P("pAdministradora")));
                         break;
                     }
                     string _Digitos = new string((_P("pCategoriaVeiculo") ?? "").Where(char.IsDigit).ToArray());
                     decimal _Valor = 5.40m * (_Digitos.Length > 0 ? int.Parse(_Digitos) : 2) * (int.Parse(_P("pTrajeto")) % 5 + 1) * (_P("pIdaVolta") == "1" ? 2 : 1);
-                    _Resultado = Campos(true, "Valor calculado.", "CodigoRota", rotas[_P("pAdministradora") + "/" + _P("pTrajeto")], "ValorPedagio", _Valor.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture)); break;
+                    _Resultado = Campos(true, "Valor calculado.", "CodigoRota", rotas[_Rota], "ValorPedagio", _Valor.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture)); break;
                 case "ConsultarRNTRC":
                     string _Cadastro = new string((_P("pCodigoCadastro") ?? "").Where(char.IsDigit).ToArray());
                     _Resultado = _Cadastro.Length == 11 || _Cadastro.Length == 14
@@ -150,23 +141,24 @@ namespace Stubs
                     string _Placa;
                     bool _Existe = tags.TryGetValue(_Numero, out _Placa);
                     if (_Nome == "IncluirAdesaoTagPedagio" && _Numero.Length > 0 && !_Existe)
+                    {
                         tags[_Numero] = _Placa = _P("pPlaca");
-                    if (!tags.ContainsKey(_Numero) || (!string.IsNullOrEmpty(_P("pPlaca")) && _Placa != _P("pPlaca")))
+                        _Existe = true;
+                    }
+                    if (!_Existe || (!string.IsNullOrEmpty(_P("pPlaca")) && _Placa != _P("pPlaca")))
                     {
                         _Resultado = Campos(false, string.Format("Tag {0} {1}.", _P("pNumeroTag"), _Existe ? "aderida à placa " + _Placa : "não aderida"), "NumeroTag", _P("pNumeroTag"), "Placa", _P("pPlaca"));
                         break;
                     }
                     _Resultado = Campos(true, "Tag " + _Numero + " ATIVA na placa " + _Placa + ".", "NumeroTag", _Numero, "Placa", _Placa, "Situacao", "ATIVA"); break;
                 default:
-                    Falha(pRequisicao, "Operação desconhecida: " + _Nome);
+                    SoapDrateVio.Falha(pRequisicao, "soap:Server", "Operação desconhecida: " + _Nome);
                     return;
             }
-            XElement _Result = new XElement(Ns + (_Nome + "Result"));
-            if (_Resultado is IEnumerable<XElement[]>)
-                _Result.Add(((IEnumerable<XElement[]>)_Resultado).Select(r => new XElement(Ns + "RetornoWSDrateVio", r)));
-            else
-                _Result.Add(_Resultado);
-            Responder(pRequisicao, 200, new XElement(Ns + (_Nome + "Response"), _Result));
+            IEnumerable<XElement> _Conteudo = _Resultado is IEnumerable<XElement[]>
+                ? ((IEnumerable<XElement[]>)_Resultado).Select(r => new XElement(Ns + "RetornoWSDrateVio", r))
+                : (XElement[])_Resultado;
+            SoapDrateVio.ResponderXml(pRequisicao, _Nome, string.Concat(_Conteudo.Select(e => e.ToString(SaveOptions.DisableFormatting))));
         }
         #endregion Atender
 
@@ -178,23 +170,18 @@ namespace Stubs
 
         private static XElement[] Retorno(bool pSucesso, string pMensagem, string pParcela = null, object pSituacao = null)
         {
-            var _Campos = new List<XElement>
-            {
-                new XElement(Ns + "Sucesso", pSucesso ? "true" : "false"),
-                new XElement(Ns + "SituacaoEnvio", pSucesso ? "1" : "2"),
-                new XElement(Ns + "MensagemCompleta", pMensagem)
-            };
+            var _Pares = new List<string> { "SituacaoEnvio", pSucesso ? "1" : "2" };
             if (pParcela != null)
             {
                 string[] _Partes = pParcela.Split('/');
                 string[] _Nomes = { "GrupoParcela", "EmpresaParcela", "FilialParcela", "UnidadeParcela", "SequenciaParcela" };
-                for (int i = 0; i < _Nomes.Length; i++) _Campos.Add(new XElement(Ns + _Nomes[i], _Partes[i]));
+                for (int i = 0; i < _Nomes.Length; i++) _Pares.AddRange(new[] { _Nomes[i], _Partes[i] });
             }
-            if (pSituacao != null) _Campos.Add(new XElement(Ns + "CodigoSituacaoAdministradora", pSituacao));
-            return _Campos.ToArray();
+            if (pSituacao != null) _Pares.AddRange(new[] { "CodigoSituacaoAdministradora", Convert.ToString(pSituacao) });
+            return Campos(pSucesso, pMensagem, _Pares.ToArray());
         }
 
-        /// <summary>Sucesso, MensagemCompleta e os pares nome/valor seguintes (retornos de rota e de tag).</summary>
+        /// <summary>Sucesso, MensagemCompleta e os pares nome/valor seguintes (os nulos ficam de fora).</summary>
         private static XElement[] Campos(bool pSucesso, string pMensagem, params string[] pNomesValores)
         {
             var _Campos = new List<XElement> { new XElement(Ns + "Sucesso", pSucesso ? "true" : "false"), new XElement(Ns + "MensagemCompleta", pMensagem) };
@@ -229,16 +216,6 @@ namespace Stubs
             return Retorno(true, string.Format("Parcela {0} na situação {1}.", pParcela, _Parcela["situacao"]), pParcela, _Parcela["situacao"]);
         }
 
-        private static void Falha(Requisicao pRequisicao, string pMensagem)
-        {
-            Responder(pRequisicao, 500, new XElement(Soap + "Fault", new XElement("faultcode", "soap:Server"), new XElement("faultstring", pMensagem)));
-        }
-
-        private static void Responder(Requisicao pRequisicao, int pStatus, XElement pCorpo)
-        {
-            var _Envelope = new XElement(Soap + "Envelope", new XAttribute(XNamespace.Xmlns + "soap", Soap.NamespaceName), new XElement(Soap + "Body", pCorpo));
-            pRequisicao.ResponderTexto(pStatus, "<?xml version=\"1.0\" encoding=\"utf-8\"?>" + _Envelope.ToString(SaveOptions.DisableFormatting), "text/xml; charset=utf-8");
-        }
         #endregion Métodos Privados
     }
 }

@@ -62,7 +62,13 @@ namespace Stubs
             {
                 _Xml.AppendFormat("<{0}>{1}</{0}>", _Campo.Key, SecurityElement.Escape(Texto(_Campo.Value)));
             }
-            pRequisicao.ResponderTexto(200, Envelope(string.Format("<{0}Response xmlns=\"{1}\"><{0}Result>{2}</{0}Result></{0}Response>", pOperacao, Namespace, _Xml)), "text/xml; charset=utf-8");
+            ResponderXml(pRequisicao, pOperacao, _Xml.ToString());
+        }
+
+        /// <summary>Responde &lt;pOperacao&gt;Response/&lt;pOperacao&gt;Result com o XML já montado do resultado.</summary>
+        public static void ResponderXml(Requisicao pRequisicao, string pOperacao, string pResultado)
+        {
+            pRequisicao.ResponderTexto(200, Envelope(string.Format("<{0}Response xmlns=\"{1}\"><{0}Result>{2}</{0}Result></{0}Response>", pOperacao, Namespace, pResultado)), "text/xml; charset=utf-8");
         }
 
         public static void Falha(Requisicao pRequisicao, string pCodigo, string pMensagem)
