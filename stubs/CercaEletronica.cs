@@ -50,20 +50,11 @@ namespace Stubs
 
             double _Extensao = 0;
             for (int i = 1; i < _Pontos.Count; i++)
-                _Extensao += Distancia(_Pontos[i - 1], _Pontos[i]);
+                _Extensao += RoteirizacaoEntregas.Distancia(_Pontos[i - 1], _Pontos[i]);
             _Corpo["id"] = string.Format("CE{0:D6}", cercas.Count + 1);
             _Corpo["extensao"] = Math.Round(_Extensao, 3);
             cercas.Add(_Corpo);
             pRequisicao.Responder(200, new { id = _Corpo["id"], veiculo = _Veiculo, quantidadepontos = _Pontos.Count, extensao = _Corpo["extensao"] });
-        }
-
-        /// <summary>Distância em km entre dois pontos (fórmula de haversine).</summary>
-        private static double Distancia(Dictionary<string, object> pA, Dictionary<string, object> pB)
-        {
-            double _Lat1 = Convert.ToDouble(pA["latitude"]) * Math.PI / 180, _Lat2 = Convert.ToDouble(pB["latitude"]) * Math.PI / 180;
-            double _DLat = _Lat2 - _Lat1, _DLon = (Convert.ToDouble(pB["longitude"]) - Convert.ToDouble(pA["longitude"])) * Math.PI / 180;
-            double _H = Math.Pow(Math.Sin(_DLat / 2), 2) + Math.Cos(_Lat1) * Math.Cos(_Lat2) * Math.Pow(Math.Sin(_DLon / 2), 2);
-            return 2 * 6371 * Math.Asin(Math.Sqrt(_H));
         }
         #endregion Métodos Privados
     }

@@ -64,7 +64,7 @@ namespace Stubs
         }
 
         /// <summary>Distância em km entre dois pontos (fórmula de haversine).</summary>
-        private static double Distancia(Dictionary<string, object> pA, Dictionary<string, object> pB)
+        internal static double Distancia(Dictionary<string, object> pA, Dictionary<string, object> pB)
         {
             double _Lat1 = Convert.ToDouble(pA["latitude"]) * Math.PI / 180, _Lat2 = Convert.ToDouble(pB["latitude"]) * Math.PI / 180;
             double _DLat = _Lat2 - _Lat1, _DLon = (Convert.ToDouble(pB["longitude"]) - Convert.ToDouble(pA["longitude"])) * Math.PI / 180;
