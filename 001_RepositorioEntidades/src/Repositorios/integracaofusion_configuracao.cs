@@ -36,6 +36,6 @@ namespace Repositorio.Entidades.Repositorios
         public DateTime? dtalt { get; set; }
 
         [Required(ErrorMessage = "O campo intervaloexecucao não foi definido.")]
-        public int intervaloexecucao = 1;
+        public int intervaloexecucao { get; set; } = 1;
     }
 }
