@@ -260,6 +260,12 @@ using System; using System.Data; using System.Collections.Generic; using Reposit
 
 				var resultado = Transmitir(jsonEnvio, "InsertTrip", cURLWebService);
 
+				if (resultado.Erro) {
+					ret.sucesso = false;
+					ret.mensagem = resultado.Mensagem;
+					return ret;
+				}
+
 				var retornoTratado = ProcessarRetornoIntegrarViagem(transacao, resultado.JsonRetorno, pPef);
 
 				GravarRetornoWS(transacao, retornoTratado, Repositorio.Entidades.IxlaNorWS.PEF.Extratta.TipoProcessamento.TransmitirViagem, pPef);
@@ -305,6 +311,8 @@ using System; using System.Data; using System.Collections.Generic; using Reposit
 				}
 			}
 			catch {
+				if (ret == null)
+					ret = new retInserirViagem();
 				ret.sucesso = false;
 				ret.descricao = pJsonRetorno;
 				return ret;
