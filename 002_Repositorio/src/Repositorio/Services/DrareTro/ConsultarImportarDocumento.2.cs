@@ -23,6 +23,7 @@ namespace Repositorio.Services.DrareTro
         {
             string vLogMensagem = "";
             string vWebServiceURL = "";
+            bool vAtualizarDataEspecifica = true;
 
             try
             {
@@ -104,6 +105,7 @@ namespace Repositorio.Services.DrareTro
                     }
                     catch (Exception e)
                     {
+                        vAtualizarDataEspecifica = false;
                         vLogMensagem = String.Format("Url WebService: {0},", vWebServiceURL);
                         plog.GravarLog(enuTipoLog.Critico, ToString() + ".ProcessarImportacaoMULTICTE_ImportarXMLCTe.AcessoWebService", vLogMensagem, null, null, pIntegXmlEmitxml.grupo, pIntegXmlEmitxml.empresa, pIntegXmlEmitxml.filial, null, null, null, null, null, null, null, pIntegXmlEmitxml.id, e, EventoWindowsLog, EventoWindowsFonte);
                         return;
@@ -111,6 +113,7 @@ namespace Repositorio.Services.DrareTro
 
                     if (!vretornoOfArrayOfintuHEDJ7Dj.Status)
                     {
+                        vAtualizarDataEspecifica = false;
                         vLogMensagem = String.Format("Ocorreu um erro ao ObterProtocolos, Status: {0}, Mensagem: {1}.", vretornoOfArrayOfintuHEDJ7Dj.Status, vretornoOfArrayOfintuHEDJ7Dj.Mensagem);
                         plog.GravarLog(enuTipoLog.Critico, ToString() + ".ProcessarImportacaoMULTICTE_ImportarXMLCTe", vLogMensagem,
                             null, null, null,
@@ -215,7 +218,7 @@ namespace Repositorio.Services.DrareTro
                 /* Atualizar a flag para falso, caso tenha marcado para importar completo. */
                 #region Atualizar importacaocompleta Flag
                 {
-                    if (pIntegXmlEmitxml.consultardataespecifica == 1)
+                    if (vAtualizarDataEspecifica && pIntegXmlEmitxml.consultardataespecifica == 1)
                     {
                         using (integracaoxmlemitidoterceiro_xmlRepositorio repIntegracaoXml = new integracaoxmlemitidoterceiro_xmlRepositorio(pTransacao.getContext()))
                         {
