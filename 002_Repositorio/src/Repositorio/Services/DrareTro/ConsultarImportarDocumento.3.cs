@@ -35,6 +35,7 @@ namespace Repositorio.Services.DrareTro
             string jsonParam = "";
             string wsUrl = "";
             string mensagemResult = "";
+            bool consultaConcluida = false;
             try
             {
                 if (pIntegXmlEmitxml.ambienteemissao == 1)
@@ -288,6 +289,7 @@ namespace Repositorio.Services.DrareTro
                     }
                 }
 
+                consultaConcluida = true;
             }
             catch (Exception err)
             {
@@ -313,7 +315,7 @@ namespace Repositorio.Services.DrareTro
             }
             finally
             {
-                if (pIntegXmlEmitxml.consultardataespecifica == 1)
+                if (pIntegXmlEmitxml.consultardataespecifica == 1 && consultaConcluida)
                 {
                     using (Repositorio.DAL.Repositorios.integracaoxmlemitidoterceiro_xmlRepositorio _integracaoxmlemitidoterceiro_xmlRepositorio = new Repositorio.DAL.Repositorios.integracaoxmlemitidoterceiro_xmlRepositorio(pTransacao.getContext()))
                     {
