@@ -669,7 +669,7 @@ namespace Repositorio.Services.IxlaNorWS.DratevioVirtual2IWS.CTe400
         {
             TImpICMS90 ICMS90 = new TImpICMS90();
             ICMS90.CST = TImpICMS90CST.Item90;
-            ICMS90.pRedBC = pCTeEnvio.percbasecalculoicms.Value != 0 ? pCTeEnvio.percbasecalculoicms.Value.ToXmlValue() : null;
+            ICMS90.pRedBC = pCTeEnvio.percbasecalculoicms.Value != 0 ? (100 - pCTeEnvio.percbasecalculoicms.Value).ToXmlValue() : null;
             ICMS90.vBC = pCTeEnvio.valorbasecalculoicms.Value.ToXmlValue();
             ICMS90.pICMS = pCTeEnvio.percaliquotaicms.Value.ToXmlValue();
             ICMS90.vICMS = pCTeEnvio.valoricms.Value.ToXmlValue();
