@@ -190,7 +190,7 @@ namespace Repositorio.Services.IxlaNorWS.IntegracaoAbastecimento
                     Retorno = serializer.Deserialize<RetImportarAbastecimento>(request.Result.jsonRetorno);
                     GravarJson(request.Result.jsonRetorno, request.Result.jsonEnvio, request.Result.mensagem);
                 }
-                catch (Exception ex) { };
+                catch (Exception ex) { throw new Exception("Processo Abortado!" + ex.Message, ex); };
 
                 return Retorno;
             }
