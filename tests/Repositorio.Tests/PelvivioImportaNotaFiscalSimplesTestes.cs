@@ -171,6 +171,33 @@ namespace Repositorio.Tests
         }
 
         [Fact]
+        public void VeiculoNaoCadastrado_PreNotaComErroEAsSeguintesGravadas()
+        {
+            Preparar();
+            Arquivo("ctf11.txt", "000;INTERC-11;05122026\n200;" + Posto + ";4600;05122026;XYZ9999;152340;DS10;10;6.19;61.90\n"
+                + Edi2000("INTERC-11").Split('\n')[1] + "\n");
+
+            Passada();
+
+            Assert.Equal("Veículo: XYZ9999 não cadastrado ", Erros());
+            Assert.Equal("4521,4600", Apoio.Valor("SELECT string_agg(numero::text, ',' ORDER BY numero) FROM public.pre_notafiscalsimples"));
+        }
+
+        [Fact]
+        public void CentroDeCustoNaoHabilitado_NotaEContaAPagarNaoGeradas()
+        {
+            Preparar();
+            Apoio.Valor("TRUNCATE public.planoconta_habilitado_centrocusto");
+            Arquivo("ctf12.txt", Edi2000("INTERC-12"));
+
+            Passada();
+
+            Assert.Equal("Centro de Custo 55 não habilitado para o Reduzido ", Erros());
+            Assert.Equal(3, (int)Apoio.Valor("SELECT status FROM public.pre_notafiscalsimples"));
+            Assert.Equal(0, Apoio.Contar("SELECT 1 FROM public.notafiscalsimples UNION ALL SELECT 1 FROM public.contapagar"));
+        }
+
+        [Fact]
         public void NotaJaCadastradaEmNotaDeEntrada_Recusada()
         {
             Preparar();

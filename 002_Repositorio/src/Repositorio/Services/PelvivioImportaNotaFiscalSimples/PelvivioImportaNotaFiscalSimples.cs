@@ -67,6 +67,7 @@ namespace Repositorio.Services.PelvivioImportaNotaFiscalSimples
                             File.Copy(filenameordir, destFile, true);
                         }
                         var reader = new System.IO.StreamReader(Path.Combine(agenda.diretorioorigemimportacao, file.Name));
+                        reader.Close();
 
                         if (!Directory.Exists(agenda.diretoriodestino))
                         {
@@ -240,6 +241,11 @@ namespace Repositorio.Services.PelvivioImportaNotaFiscalSimples
                                 pre_notafiscalsimples_erroTipoRepositorio.insereErro("Fornecedor não localizado no arquivo ", (int)id, (int)enuTipoIconeRetorno.Error, (int)enuNomeTelaRetorno.NotaFiscalSimples);
                                 status = (int)enuStatusNotaFiscalSimples.NotaErro;
                             }
+                            else if (veiculoTypeRetorno == null)
+                            {
+                                pre_notafiscalsimples_erroTipoRepositorio.insereErro("Veículo: " + arquivoNota.veiculo + " não cadastrado ", (int)id, (int)enuTipoIconeRetorno.Error, (int)enuNomeTelaRetorno.NotaFiscalSimples);
+                                status = (int)enuStatusNotaFiscalSimples.NotaErro;
+                            }
                             else
                             {
                                 #region CENTROCUSTO PELA TIPO VEICULO CENTROCUSTO
@@ -359,7 +365,7 @@ namespace Repositorio.Services.PelvivioImportaNotaFiscalSimples
                             pre_notafiscalsimples_item_Tipo.sequenciaitem = 1;
                             pre_notafiscalsimples_item_Tipo.dtinc = Convert.ToDateTime(DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
                             pre_notafiscalsimples_item_Tipo.idnota = arquivoNota.id;
-                            pre_notafiscalsimples_item_Tipo.centrocusto = centrocusto;
+                            pre_notafiscalsimples_item_Tipo.centrocusto = centrocusto ?? pre_notafiscalsimples_item_Tipo.centrocusto;
                             pre_notafiscalsimples_item_Tipo.complementodescricaoproduto = arquivoNota.complementodescricaoproduto;
                             pre_notafiscalsimples_item_Tipo.quantidade = (arquivoNota.quantidadetotalcombustivel > 0 ? arquivoNota.quantidadetotalcombustivel : quantidadecombustivel);
                             pre_notafiscalsimples_item_Tipo.valorunitario = (arquivoNota.valorunitario == 0 ? arquivoNota.valortotal : arquivoNota.valorunitario);
@@ -381,6 +387,8 @@ namespace Repositorio.Services.PelvivioImportaNotaFiscalSimples
             }
             catch (Exception ex)
             {
+                log.GravarLog(enuTipoLog.Error, this.ToString() + ".executeImport", ex);
+                return listaEdiProgramacao_Log;
             }
             OnComplete(file, agenda, listaEdiProgramacao_Log);
             return listaEdiProgramacao_Log;
@@ -493,7 +501,7 @@ namespace Repositorio.Services.PelvivioImportaNotaFiscalSimples
                 }
                 catch (Exception ex)
                 {
-                    gravarLogRetorno(transacao, (ex.InnerException.Message), System.Convert.ToInt32(prenota.id));
+                    gravarLogRetorno(transacao, (ex.InnerException == null) ? ex.Message : ex.InnerException.Message, System.Convert.ToInt32(prenota.id));
                     transacao.Rollback();
                     return;
                 }
@@ -556,6 +564,12 @@ namespace Repositorio.Services.PelvivioImportaNotaFiscalSimples
                             {
                                 gravarLogRetorno(transacao, msg, System.Convert.ToInt32(prenota.id));
                             }
+                            if (parametrosCadastroPorTipo.Count > 0)
+                            {
+                                transacao.Rollback();
+                                transacao_erro.Rollback();
+                                return;
+                            }
 
                             notaItemType = notaItemType.TransformaPreItemEmNotaFiscalSimplesItem(notaItemType, item, prenota);
                             notaItemType = notaItemType.buscaSequencia(notaItemType, notafiscalsimplesType);
@@ -592,7 +606,10 @@ namespace Repositorio.Services.PelvivioImportaNotaFiscalSimples
                 }
                 catch (Exception ex)
                 {
-                    gravarLogRetorno(transacao, ex.InnerException.Message, Convert.ToInt32(prenota.id));
+                    gravarLogRetorno(transacao, (ex.InnerException == null) ? ex.Message : ex.InnerException.Message, Convert.ToInt32(prenota.id));
+                    transacao.Rollback();
+                    transacao_erro.Rollback();
+                    return;
                 }
                 #endregion
 
@@ -619,7 +636,7 @@ namespace Repositorio.Services.PelvivioImportaNotaFiscalSimples
                 }
                 catch (Exception ex)
                 {
-                    gravarLogRetorno(transacao, ex.InnerException.Message, Convert.ToInt32(prenota.id));
+                    gravarLogRetorno(transacao, (ex.InnerException == null) ? ex.Message : ex.InnerException.Message, Convert.ToInt32(prenota.id));
                     transacao_erro.Rollback();
                     transacao.Rollback();
                     return;
@@ -635,7 +652,7 @@ namespace Repositorio.Services.PelvivioImportaNotaFiscalSimples
                 }
                 catch (Exception ex)
                 {
-                    gravarLogRetorno(transacao, (ex.InnerException.Message), Convert.ToInt32(prenota.id));
+                    gravarLogRetorno(transacao, (ex.InnerException == null) ? ex.Message : ex.InnerException.Message, Convert.ToInt32(prenota.id));
                     transacao.Rollback();
                     transacao_erro.Rollback();
                     return;
