@@ -173,10 +173,10 @@ namespace Repositorio.Services.TaltaRix
                         pTextoAlteracao = pTextoAlteracao.Replace("{? PARAM diferenciadornumeromanifesto}", pOcorFilaEmail.diferenciadornumeromanifesto.ToString());
                         break;
                     case "seriemanifesto":
-                        pTextoAlteracao = pTextoAlteracao.Replace("{? PARAM seriemanifesto}", pOcorFilaEmail.numerosequenciamanifesto.ToString());
+                        pTextoAlteracao = pTextoAlteracao.Replace("{? PARAM seriemanifesto}", pOcorFilaEmail.seriemanifesto.ToString());
                         break;
                     case "numerosequenciamanifesto":
-                        pTextoAlteracao = pTextoAlteracao.Replace("{? PARAM numerosequenciamanifesto}", pOcorFilaEmail.sequenciadocumentoorigem.ToString());
+                        pTextoAlteracao = pTextoAlteracao.Replace("{? PARAM numerosequenciamanifesto}", pOcorFilaEmail.numerosequenciamanifesto.ToString());
                         break;
                     case "ocorrencia":
                         pTextoAlteracao = pTextoAlteracao.Replace("{? PARAM ocorrencia}", pOcorFilaEmail.ocorrencia.ToString());
@@ -194,7 +194,7 @@ namespace Repositorio.Services.TaltaRix
             foreach (var columnPair in pLinha)
             {
                 pTextoAlteracao = pTextoAlteracao.Replace("{? QUERY " + columnPair.Key + "}",
-                    columnPair.Value.ToString());
+                    Convert.ToString(columnPair.Value));
             }
             return pTextoAlteracao;
         }
