@@ -60,6 +60,7 @@ namespace Repositorio.Tests
             var _Resultado = Resultados().Single();
             Assert.Equal(3, (int)_Resultado["situacao"]);
             Assert.Contains("tabela_inexistente", (string)_Resultado["mensagemerro"]);
+            Assert.DoesNotContain("Password=", (string)_Resultado["mensagemerro"]);
         }
 
         [Fact]
