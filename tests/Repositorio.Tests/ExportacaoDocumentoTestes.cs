@@ -78,6 +78,18 @@ namespace Repositorio.Tests
         }
 
         [Fact]
+        public void Funcao_TextoAcentuadoGuardadoSemPerda()
+        {
+            Preparar();
+            Apoio.Valor("CREATE OR REPLACE FUNCTION public.fnc_teste_exportacaodocumento(p json) RETURNS SETOF text LANGUAGE sql AS $$ SELECT 'Razão: São João' $$");
+            Documento(1, "ACENTO.txt", ", funcao", ", 'public.fnc_teste_exportacaodocumento'", 1, Path.GetTempPath());
+
+            Passada();
+
+            Assert.Equal("Razão: São João", Apoio.Valor("SELECT convert_from(conteudoarquivo, 'UTF8') FROM arquivo.exportacaoarquivo_arquivobinario"));
+        }
+
+        [Fact]
         public void Funcao_SemNomeDeArquivoRegistraErro()
         {
             Preparar();

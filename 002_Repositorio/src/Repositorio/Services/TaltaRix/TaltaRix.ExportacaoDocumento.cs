@@ -131,7 +131,7 @@ namespace Repositorio.Services.TaltaRix
                             else
                             {
                                 gerarArquivoNovo.arquivovazio = false;
-                                gerarArquivoNovo.conteudoarquivo = Encoding.ASCII.GetBytes(r.ConteudoArquivo);
+                                gerarArquivoNovo.conteudoarquivo = Encoding.UTF8.GetBytes(r.ConteudoArquivo);
                                 gerarArquivoNovo.tamanho = gerarArquivoNovo.conteudoarquivo.Length;
                             }
                             gerarArquivoNovo.nomearquivo += r.Sequencia.ToString();
