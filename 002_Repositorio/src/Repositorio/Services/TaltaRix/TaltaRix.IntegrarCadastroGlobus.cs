@@ -56,9 +56,21 @@ namespace Repositorio.Services.TaltaRix
                         _MensagemErro = _Retorno.descricaoRetorno;
                     else
                     {
-                        var _Resposta = _Serializador.Deserialize<retIntegrarCadastroGlobus>(_Retorno.descricaoRetorno);
+                        retIntegrarCadastroGlobus _Resposta = null;
+                        try
+                        {
+                            _Resposta = _Serializador.Deserialize<retIntegrarCadastroGlobus>(_Retorno.descricaoRetorno);
+                        }
+                        catch (ArgumentException tErroJson)
+                        {
+                            _MensagemErro = "Retorno inválido do WebService: " + tErroJson.Message;
+                        }
+                        catch (InvalidOperationException tErroJson)
+                        {
+                            _MensagemErro = "Retorno inválido do WebService: " + tErroJson.Message;
+                        }
                         if (_Resposta == null || _Resposta.erro)
-                            _MensagemErro = _Resposta == null ? "Retorno vazio." : _Resposta.mensagem;
+                            _MensagemErro = _MensagemErro ?? (_Resposta == null ? "Retorno vazio." : _Resposta.mensagem);
                         else
                         {
                             _Situacao = SituacaoGlobusIntegrado;
