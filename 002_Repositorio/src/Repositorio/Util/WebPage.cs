@@ -28,6 +28,7 @@ namespace Repositorio.Util
             {
                 retWebPage _Retorno = new retWebPage { conteudoArquivo = new MemoryStream() };
                 _Corpo.CopyTo(_Retorno.conteudoArquivo);
+                _Retorno.conteudoArquivo.Position = 0;
                 string _Disposicao = _Resposta.Headers["Content-Disposition"];
                 if (!string.IsNullOrEmpty(_Disposicao))
                 {
