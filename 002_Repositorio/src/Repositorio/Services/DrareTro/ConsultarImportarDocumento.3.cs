@@ -386,47 +386,54 @@ namespace Repositorio.Services.DrareTro
             {
                 while (bNonStop)
                 {
-                    using (var transacao = new Transacao())
+                    try
                     {
-                        // Inicializando as variáveis de log.
-                        var logDados = new Repositorio.Services.Maintenance.LogIncluir(Repositorio.Services.Maintenance.Enums.enuCodigoServico.IDEEService,
-                                /*parametrosSistemaEventoWindows*/ EventoWindowsLog,
-                                /*parametrosSistemaEventoWindowsFonte*/ EventoWindowsFonte,
-                                transacao.getContext());
-
-                        transacao.SetProcedureLog(logDados.GravaLog);
-
-                        try
+                        using (var transacao = new Transacao())
                         {
-                            ProcessarIntegracaoCYVELOR_ImportarPedido(transacao, logDados);
+                            // Inicializando as variáveis de log.
+                            var logDados = new Repositorio.Services.Maintenance.LogIncluir(Repositorio.Services.Maintenance.Enums.enuCodigoServico.IDEEService,
+                                    /*parametrosSistemaEventoWindows*/ EventoWindowsLog,
+                                    /*parametrosSistemaEventoWindowsFonte*/ EventoWindowsFonte,
+                                    transacao.getContext());
 
-                            // Gerar Coleta
-                            ProcessarIntegracaoCYVELOR_GerarColeta(transacao, logDados);
+                            transacao.SetProcedureLog(logDados.GravaLog);
 
+                            try
+                            {
+                                ProcessarIntegracaoCYVELOR_ImportarPedido(transacao, logDados);
+
+                                // Gerar Coleta
+                                ProcessarIntegracaoCYVELOR_GerarColeta(transacao, logDados);
+
+                            }
+                            catch (Exception err)
+                            {
+                                // Gravar log.
+                                logDados.GravarLog(Repositorio.Services.Maintenance.Enums.enuTipoLog.Error,
+                                this.ToString() + ".ThreadIntegracaoCYVELOR",
+                                /*mensagem*/null,
+                                /*xmlEntrada*/ null,
+                                /*rota*/ null,
+                                /*grupo*/ null,
+                                /*empresa*/ null,
+                                /*filial*/ null,
+                                /*manifesto*/ null,
+                                /*coleta*/ null,
+                                /*fatura*/ null,
+                                /*documento*/ null,
+                                /*documentoEletronico*/ null,
+                                /*dataOperacao*/ null,
+                                /*observacao*/ null,
+                                /*tabelaID*/ null,
+                                /*erro*/err,
+                                /*sistemaLog*/EventoWindowsLog,
+                                /*sistemaLogFonte*/EventoWindowsFonte);
+                            }
                         }
-                        catch (Exception err)
-                        {
-                            // Gravar log.
-                            logDados.GravarLog(Repositorio.Services.Maintenance.Enums.enuTipoLog.Error,
-                            this.ToString() + ".ThreadIntegracaoCYVELOR",
-                            /*mensagem*/null,
-                            /*xmlEntrada*/ null,
-                            /*rota*/ null,
-                            /*grupo*/ null,
-                            /*empresa*/ null,
-                            /*filial*/ null,
-                            /*manifesto*/ null,
-                            /*coleta*/ null,
-                            /*fatura*/ null,
-                            /*documento*/ null,
-                            /*documentoEletronico*/ null,
-                            /*dataOperacao*/ null,
-                            /*observacao*/ null,
-                            /*tabelaID*/ null,
-                            /*erro*/err,
-                            /*sistemaLog*/EventoWindowsLog,
-                            /*sistemaLogFonte*/EventoWindowsFonte);
-                        }
+                    }
+                    catch (Exception exLaco)
+                    {
+                        Repositorio.Util.EventoWindows.GravarEvento(EventoWindowsLog, EventoWindowsFonte, null, EventLogEntryType.Error, exLaco);
                     }
 
 

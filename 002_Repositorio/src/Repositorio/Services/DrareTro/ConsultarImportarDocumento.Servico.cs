@@ -73,18 +73,25 @@ namespace Repositorio.Services.DrareTro
             {
                 while (bNonStop)
                 {
-                    using (Transacao _Transacao = new Transacao())
+                    try
                     {
-                        LogIncluir _Log = new LogIncluir(enuCodigoServico.IDEEService, EventoWindowsLog, EventoWindowsFonte, _Transacao.getContext());
-                        _Transacao.SetProcedureLog(_Log.GravaLog);
-                        try
+                        using (Transacao _Transacao = new Transacao())
                         {
-                            ProcessarImportacaoMULTICTE(_Transacao, _Log);
+                            LogIncluir _Log = new LogIncluir(enuCodigoServico.IDEEService, EventoWindowsLog, EventoWindowsFonte, _Transacao.getContext());
+                            _Transacao.SetProcedureLog(_Log.GravaLog);
+                            try
+                            {
+                                ProcessarImportacaoMULTICTE(_Transacao, _Log);
+                            }
+                            catch (Exception _Erro)
+                            {
+                                _Log.GravarLog(enuTipoLog.Error, ToString() + ".ThreadImportacaoMULTICTE", null, exception: _Erro, eventoWindowsLog: EventoWindowsLog, eventoWindowsFonte: EventoWindowsFonte);
+                            }
                         }
-                        catch (Exception _Erro)
-                        {
-                            _Log.GravarLog(enuTipoLog.Error, ToString() + ".ThreadImportacaoMULTICTE", null, exception: _Erro, eventoWindowsLog: EventoWindowsLog, eventoWindowsFonte: EventoWindowsFonte);
-                        }
+                    }
+                    catch (Exception exLaco)
+                    {
+                        EventoWindows.GravarEvento(EventoWindowsLog, EventoWindowsFonte, null, System.Diagnostics.EventLogEntryType.Error, exLaco);
                     }
 
                     if (!ParametroSistema.HabilitarImportacaoMULTICTE)

@@ -45,28 +45,35 @@ namespace Repositorio.Services.DrareTro
             {
                 while (this.bNonStop)
                 {
-                    using (Transacao pTransacao = new Transacao())
+                    try
                     {
-                        LogIncluir plog = new LogIncluir(enuCodigoServico.IDEEService, ConsultarImportarDocumento.EventoWindowsLog, ConsultarImportarDocumento.EventoWindowsFonte, pTransacao.getContext(), false, false, false, false, false);
-                        pTransacao.SetProcedureLog(new System.Action<string>(plog.GravaLog));
+                        using (Transacao pTransacao = new Transacao())
+                        {
+                            LogIncluir plog = new LogIncluir(enuCodigoServico.IDEEService, ConsultarImportarDocumento.EventoWindowsLog, ConsultarImportarDocumento.EventoWindowsFonte, pTransacao.getContext(), false, false, false, false, false);
+                            pTransacao.SetProcedureLog(new System.Action<string>(plog.GravaLog));
                         
-                        try
-                        {
-                            ProcessarEnvioCadastros(pTransacao, plog);
-                        }
-                        catch (Exception ex)
-                        {
-                            plog.GravarLog(enuTipoLog.Error, ToString() + ".ThreadIntegracaoIntechlog", null, null, null, null, null, null, null, null, null, null, null, null, null, null, ex, ConsultarImportarDocumento.EventoWindowsLog, ConsultarImportarDocumento.EventoWindowsFonte);
-                        }
+                            try
+                            {
+                                ProcessarEnvioCadastros(pTransacao, plog);
+                            }
+                            catch (Exception ex)
+                            {
+                                plog.GravarLog(enuTipoLog.Error, ToString() + ".ThreadIntegracaoIntechlog", null, null, null, null, null, null, null, null, null, null, null, null, null, null, ex, ConsultarImportarDocumento.EventoWindowsLog, ConsultarImportarDocumento.EventoWindowsFonte);
+                            }
                         
-                        try
-                        {
-                            ProcessarEnvioProgramacaoEmbarque(pTransacao, plog);
+                            try
+                            {
+                                ProcessarEnvioProgramacaoEmbarque(pTransacao, plog);
+                            }
+                            catch (Exception ex)
+                            {
+                                plog.GravarLog(enuTipoLog.Error, ToString() + ".ThreadIntegracaoIntechlog", null, null, null, null, null, null, null, null, null, null, null, null, null, null, ex, ConsultarImportarDocumento.EventoWindowsLog, ConsultarImportarDocumento.EventoWindowsFonte);
+                            }
                         }
-                        catch (Exception ex)
-                        {
-                            plog.GravarLog(enuTipoLog.Error, ToString() + ".ThreadIntegracaoIntechlog", null, null, null, null, null, null, null, null, null, null, null, null, null, null, ex, ConsultarImportarDocumento.EventoWindowsLog, ConsultarImportarDocumento.EventoWindowsFonte);
-                        }
+                    }
+                    catch (Exception exLaco)
+                    {
+                        EventoWindows.GravarEvento(ConsultarImportarDocumento.EventoWindowsLog, ConsultarImportarDocumento.EventoWindowsFonte, null, System.Diagnostics.EventLogEntryType.Error, exLaco);
                     }
                     
                     if (!ParametroSistema.HabilitarIntegracaoCYVELOR)

@@ -73,11 +73,18 @@ namespace Repositorio.Services.GerarDocumentoAutomatico
             {
                 while (bNonStop)
                 {
-                    using (var _Transacao = new Transacao())
+                    try
                     {
-                        var _Log = new LogIncluir(ParametroSistema.CodigoServico, EventoWindowsLog, EventoWindowsFonte, _Transacao.getContext());
-                        _Transacao.SetProcedureLog(_Log.GravaLog);
-                        ProcessarGerarProgramacaoEmbarque(_Transacao, _Log);
+                        using (var _Transacao = new Transacao())
+                        {
+                            var _Log = new LogIncluir(ParametroSistema.CodigoServico, EventoWindowsLog, EventoWindowsFonte, _Transacao.getContext());
+                            _Transacao.SetProcedureLog(_Log.GravaLog);
+                            ProcessarGerarProgramacaoEmbarque(_Transacao, _Log);
+                        }
+                    }
+                    catch (Exception exLaco)
+                    {
+                        EventoWindows.GravarEvento(EventoWindowsLog, EventoWindowsFonte, null, EventLogEntryType.Error, exLaco);
                     }
 
                     if (!ParametroSistema.ProcessarGerarProgramacaoEmbarque)

@@ -220,13 +220,20 @@ namespace Repositorio.Services.TaltaRix
             {
                 while (bNonStop)
                 {
-                    using (var Transacao = new Transacao())
+                    try
                     {
-                        var plog =
-                            new LogIncluir(enuCodigoServico.TaltaRix, EventoWindowsLog, EventoWindowsFonte, Transacao.getContext());
-                        Transacao.SetProcedureLog(plog.GravaLog);
-                        RemoveThreadListaProcessarImportacao(plog);
-                        DateTime wrkDtaInicial = DateTime.Now.AddDays(-ParametroSistema.DiaAnteriorProcessarDocumento);
+                        using (var Transacao = new Transacao())
+                        {
+                            var plog =
+                                new LogIncluir(enuCodigoServico.TaltaRix, EventoWindowsLog, EventoWindowsFonte, Transacao.getContext());
+                            Transacao.SetProcedureLog(plog.GravaLog);
+                            RemoveThreadListaProcessarImportacao(plog);
+                            DateTime wrkDtaInicial = DateTime.Now.AddDays(-ParametroSistema.DiaAnteriorProcessarDocumento);
+                        }
+                    }
+                    catch (Exception exLaco)
+                    {
+                        EventoWindows.GravarEvento(EventoWindowsLog, EventoWindowsFonte, null, EventLogEntryType.Error, exLaco);
                     }
 
                     //Sleep
@@ -281,13 +288,20 @@ namespace Repositorio.Services.TaltaRix
             {
                 while (bNonStop)
                 {
-                    using (var Transacao = new Transacao())
+                    try
                     {
-                        var plog = new LogIncluir(enuCodigoServico.TaltaRix, EventoWindowsLog, EventoWindowsFonte, Transacao.getContext());
-                        Transacao.SetProcedureLog(plog.GravaLog);
-                        ProcessarIntegrarCadastroGlobus(Transacao, plog);
-                        if (ParametroSistema.ProcessarIntegrarCadastroGlobus == false)
-                            break;
+                        using (var Transacao = new Transacao())
+                        {
+                            var plog = new LogIncluir(enuCodigoServico.TaltaRix, EventoWindowsLog, EventoWindowsFonte, Transacao.getContext());
+                            Transacao.SetProcedureLog(plog.GravaLog);
+                            ProcessarIntegrarCadastroGlobus(Transacao, plog);
+                            if (ParametroSistema.ProcessarIntegrarCadastroGlobus == false)
+                                break;
+                        }
+                    }
+                    catch (Exception exLaco)
+                    {
+                        EventoWindows.GravarEvento(EventoWindowsLog, EventoWindowsFonte, null, EventLogEntryType.Error, exLaco);
                     }
                     //Sleep
                     if (bNonStop) Thread.Sleep(new TimeSpan(ParametroSistema.TempoPadraoProcessamentoCadastroGlobus, 0, 0));
@@ -306,21 +320,28 @@ namespace Repositorio.Services.TaltaRix
                 int bTempoSleep = 5;
                 while (bNonStop)
                 {
-                    using (var Transacao = new Transacao())
+                    try
                     {
-                        var plog = new LogIncluir(enuCodigoServico.TaltaRix, EventoWindowsLog, EventoWindowsFonte, Transacao.getContext());
-                        Transacao.SetProcedureLog(plog.GravaLog);
-                        aboutjetclass wrkAbout = null;
-                        using (var wrkabout = new aboutjetclassRepositorio(Transacao.getContext()))
+                        using (var Transacao = new Transacao())
                         {
-                            wrkAbout = wrkabout.GetAll().FirstOrDefault<aboutjetclass>();
+                            var plog = new LogIncluir(enuCodigoServico.TaltaRix, EventoWindowsLog, EventoWindowsFonte, Transacao.getContext());
+                            Transacao.SetProcedureLog(plog.GravaLog);
+                            aboutjetclass wrkAbout = null;
+                            using (var wrkabout = new aboutjetclassRepositorio(Transacao.getContext()))
+                            {
+                                wrkAbout = wrkabout.GetAll().FirstOrDefault<aboutjetclass>();
+                            }
+                            if (wrkAbout != null && !string.IsNullOrEmpty(wrkAbout.lcpmanager_url) && !string.IsNullOrEmpty(wrkAbout.lcpmanager_integrationkey))
+                            {
+                                ProcessarLatromiLogins(Transacao, plog, wrkAbout);
+                            }
+                            if (ParametroSistema.ProcessarLatromiLogins == false)
+                                break;
                         }
-                        if (wrkAbout != null && !string.IsNullOrEmpty(wrkAbout.lcpmanager_url) && !string.IsNullOrEmpty(wrkAbout.lcpmanager_integrationkey))
-                        {
-                            ProcessarLatromiLogins(Transacao, plog, wrkAbout);
-                        }
-                        if (ParametroSistema.ProcessarLatromiLogins == false)
-                            break;
+                    }
+                    catch (Exception exLaco)
+                    {
+                        EventoWindows.GravarEvento(EventoWindowsLog, EventoWindowsFonte, null, EventLogEntryType.Error, exLaco);
                     }
                     //Sleep
                     if (bNonStop) Thread.Sleep(new TimeSpan(0, bTempoSleep, 0));

@@ -38,12 +38,19 @@ namespace Repositorio.Services.TaltaRix
             {
                 while (bNonStop)
                 {
-                    using (Transacao _Transacao = new Transacao())
+                    try
                     {
-                        var _Log = new LogIncluir(enuCodigoServico.TaltaRix, EventoWindowsLog, EventoWindowsFonte, _Transacao.getContext());
-                        _Transacao.SetProcedureLog(new Action<string>(_Log.GravaLog));
+                        using (Transacao _Transacao = new Transacao())
+                        {
+                            var _Log = new LogIncluir(enuCodigoServico.TaltaRix, EventoWindowsLog, EventoWindowsFonte, _Transacao.getContext());
+                            _Transacao.SetProcedureLog(new Action<string>(_Log.GravaLog));
 
-                        ProcessarExportacaoArquivo(_Transacao, _Log);
+                            ProcessarExportacaoArquivo(_Transacao, _Log);
+                        }
+                    }
+                    catch (Exception exLaco)
+                    {
+                        EventoWindows.GravarEvento(EventoWindowsLog, EventoWindowsFonte, null, EventLogEntryType.Error, exLaco);
                     }
 
                     if (!ParametroSistema.ProcessarExportacaoArquivo)
