@@ -95,6 +95,12 @@ using System; using System.Data; using System.Collections.Generic; using Reposit
 
 				var resultado = Transmitir(jsonEnvio, "InsertFreightContract", cURLWebService);
 
+				if (resultado.Erro) {
+					ret.sucesso = false;
+					ret.mensagem = resultado.Mensagem;
+					return ret;
+				}
+
 				var retornoTratado = ProcessarRetornoContratoFrete(resultado.JsonRetorno);
 
 				GravarRetornoWS(transacao, retornoTratado, Repositorio.Entidades.IxlaNorWS.PEF.Extratta.TipoProcessamento.TransmitirViagem, pPef);

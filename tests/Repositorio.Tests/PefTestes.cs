@@ -103,6 +103,19 @@ namespace Repositorio.Tests
             Assert.Equal(DBNull, Apoio.Valor("SELECT idviagemadministradora FROM public.pagamentoeletronicofrete WHERE sequencia = 10"));
         }
 
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void GPSPamcary_EnderecoInexistente_MensagemDoEnvio(bool pContratoFrete)
+        {
+            Preparar(50, 1, "'" + Apoio.UrlStubs + "naoexiste/'");
+
+            var _Retorno = ChamarGps(pContratoFrete);
+
+            Assert.False(_Retorno.sucesso);
+            Assert.Contains("status code: NotFound", _Retorno.mensagem);
+        }
+
         private static readonly object DBNull = System.DBNull.Value;
 
         [Fact]
