@@ -179,6 +179,23 @@ namespace Repositorio.Tests
             Assert.Equal(0, Apoio.Contar("SELECT 1 FROM manutencao.xmldocumentoeletronico"));
         }
 
+        [Theory]
+        [InlineData(1, "CTe.svc", 1, 2)]
+        [InlineData(2, "CTe.svc", 1, 2)]
+        [InlineData(1, "MDFe.svc", 2, 1)]
+        public void MultiCTe_TokenRecusadoNaDataEspecifica_DataNaoAvanca(int pVersao, string pServico, int pCTe, int pMDFe)
+        {
+            Preparar();
+            DateTime _Ontem = DateTime.Today.AddDays(-1);
+            Documento(pServico, "tk", _Ontem, "CTe", ChaveCTe, CTe(ChaveCTe));
+            Integracao(pVersao, pServico, "outro", pCTe, pMDFe, _Ontem);
+
+            NovoServico().ThreadImportacaoMULTICTE();
+
+            Assert.Equal(1, Apoio.Contar("SELECT 1 FROM manutencao.logservico WHERE mensagem LIKE 'Ocorreu um erro ao ObterProtocolos%'"));
+            Assert.Equal("1|" + _Ontem.ToString("yyyy-MM-dd"), Apoio.Valor("SELECT consultardataespecifica || '|' || dtdataespecifica::date::text FROM manutencao.integracaoxmlemitidoterceiro_xml WHERE id = 1"));
+        }
+
         [Fact]
         public void MultiCTe_SemDataEspecificaNadaImporta()
         {

@@ -26,9 +26,9 @@ namespace Repositorio.Services.DrareTro
         #region MULTICTE CTE | Versao2
         /// <summary>
         /// Pede à MultiCTe os protocolos de CT-e do dia pData para o CNPJ da filial e importa os XML, em lotes de 10,
-        /// a partir do protocolo de índice pIndiceInicial da lista.
+        /// a partir do protocolo de índice pIndiceInicial da lista. Falso quando a MultiCTe recusa a consulta dos protocolos.
         /// </summary>
-        private void ProcessaChamadaWs(integracaoxmlemitidoterceiro_xml pIntegXmlEmitxml, Transacao pTransacao, LogIncluir plog, string pUrl, int pTimeOut, string pData, string pToken, filial pFilial, int pIndiceInicial)
+        private bool ProcessaChamadaWs(integracaoxmlemitidoterceiro_xml pIntegXmlEmitxml, Transacao pTransacao, LogIncluir plog, string pUrl, int pTimeOut, string pData, string pToken, filial pFilial, int pIndiceInicial)
         {
             string _Rotina = ToString() + ".ProcessarImportacaoMULTICTE_ImportarXMLCTe.ProcessaChamadaWs";
             using (var _WebService = new global::Services.WS.MultiCTe.CTe.Versao1.CTe())
@@ -41,7 +41,7 @@ namespace Repositorio.Services.DrareTro
                 {
                     plog.GravarLog(enuTipoLog.Error, _Rotina, string.Format("Ocorreu um erro ao ObterProtocolos, Status: {0}, Mensagem: {1}.", _Protocolos.Status, _Protocolos.Mensagem),
                         null, null, pIntegXmlEmitxml.grupo, pIntegXmlEmitxml.empresa, pIntegXmlEmitxml.filial, codigooperador: pIntegXmlEmitxml.id);
-                    return;
+                    return false;
                 }
 
                 var _Ids = (_Protocolos.Objeto ?? new int[0]).Skip(pIndiceInicial).ToList();
@@ -72,6 +72,7 @@ namespace Repositorio.Services.DrareTro
                     }
                 }
             }
+            return true;
         }
         #endregion MULTICTE CTE | Versao2
 

@@ -310,6 +310,7 @@ namespace Repositorio.Services.DrareTro
         {
             string MsgLog = "";
             string enderecoWS = "";
+            bool consultaConcluida = false;
 
             try
             {
@@ -365,7 +366,7 @@ namespace Repositorio.Services.DrareTro
 
                 enderecoWS = Regex.Replace(enderecoWS, "([/]definitions[?]singlewsdl)", "", RegexOptions.IgnoreCase);
 
-                ProcessaChamadaWs(pIntegXmlEmitxml, pTransacao, plog, enderecoWS, ParametroSistema.TimeOutClientWebService, dtRequisicao, pIntegXmlEmitxml.senha, filCompr, 0);
+                consultaConcluida = ProcessaChamadaWs(pIntegXmlEmitxml, pTransacao, plog, enderecoWS, ParametroSistema.TimeOutClientWebService, dtRequisicao, pIntegXmlEmitxml.senha, filCompr, 0);
             }
             catch (Exception ex)
             {
@@ -374,7 +375,7 @@ namespace Repositorio.Services.DrareTro
             finally
             {
                 // Ajustar próxima data de importação específica.
-                if (pIntegXmlEmitxml.consultardataespecifica == 1)
+                if (pIntegXmlEmitxml.consultardataespecifica == 1 && consultaConcluida)
                 {
                     using (integracaoxmlemitidoterceiro_xmlRepositorio integracaoxmlemitidoterceiro_xmlRepositorio = new integracaoxmlemitidoterceiro_xmlRepositorio(pTransacao.getContext()))
                     {
