@@ -1,5 +1,5 @@
 // Stand-in (substituto) do download de arquivos do IxlaNorWS (GET {UrlIxlaNorWS}Arquivo.svc/GetArquivoBinario/{id}),
-// chamado pela exportação de arquivos do TaltaRix (TaltaRix.cs, .2.cs e .3.cs) para os arquivobinario guardados fora do banco.
+// chamado pela exportação de arquivos do TaltaRix (TaltaRix.cs, TaltaRix.EmailExportacaoFTP.cs e TaltaRix.EnvioFTP.cs) para os arquivobinario guardados fora do banco.
 // Não é o serviço real: serve, por id, os arquivos que guarda em memória (semeados por POST _arquivos {id, conteudo}).
 using System.Collections.Generic;
 

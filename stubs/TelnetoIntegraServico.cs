@@ -1,5 +1,5 @@
 // Stand-in (substituto) do web service TelnetoIntegra ("praxiointegra"), chamado por
-// Repositorio.Services.TaltaRix.TelnetoIntegra.TransmitirTelnetoIntegra (TaltaRix.5.cs e TaltaRix.6.cs):
+// Repositorio.Services.TaltaRix.TelnetoIntegra.TransmitirTelnetoIntegra (TaltaRix.QueryRemocaoLicenca.cs e TaltaRix.ConsultarNovasLicenca.cs):
 // cadastro do cliente, fila de consultas SQL (queryrequest/queryresult) e licenças.
 // Não é o serviço real: guarda o estado em memória; as chamadas de licença SEMPRE recusam.
 using System;

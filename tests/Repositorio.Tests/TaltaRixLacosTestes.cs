@@ -5,7 +5,7 @@ using Xunit;
 namespace Repositorio.Tests
 {
     /// <summary>
-    /// Os laços do TaltaRix.4.cs, cada um numa passada (o seu parâmetro desligado encerra o laço após o trabalho).
+    /// Os laços do TaltaRix.ParametrosLatromiGlobus.cs, cada um numa passada (o seu parâmetro desligado encerra o laço após o trabalho).
     /// </summary>
     public class TaltaRixLacosTestes
     {

@@ -8,7 +8,7 @@ using Xunit;
 namespace Repositorio.Tests
 {
     /// <summary>
-    /// Os laços do TaltaRix.5.cs/6.cs: consultas remotas, remoção de arquivos antigos e licenças.
+    /// Os laços do TaltaRix.QueryRemocaoLicenca.cs e TaltaRix.ConsultarNovasLicenca.cs: consultas remotas, remoção de arquivos antigos e licenças.
     /// </summary>
     public class TaltaRixQueryLicencaTestes
     {

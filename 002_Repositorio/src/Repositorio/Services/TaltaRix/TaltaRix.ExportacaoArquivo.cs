@@ -17,7 +17,7 @@ namespace Repositorio.Services.TaltaRix
 {
     /// <summary>
     /// Laço da exportação de arquivos: busca os registros pendentes de arquivo.exportacaoarquivo por tipo de envio e os
-    /// entrega ao envio por e-mail (TaltaRix.2.cs), por FTP/FTPS (TaltaRix.2.cs/.3.cs) ou para um diretório (TaltaRix.cs).
+    /// entrega ao envio por e-mail (TaltaRix.EmailExportacaoFTP.cs), por FTP/FTPS (TaltaRix.EmailExportacaoFTP.cs/TaltaRix.EnvioFTP.cs) ou para um diretório (TaltaRix.cs).
     /// </summary>
     public partial class TaltaRix
     {

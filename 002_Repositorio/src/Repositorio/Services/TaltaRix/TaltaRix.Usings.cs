@@ -1,2 +1,2 @@
-// TaltaRix.3.cs usa enuTipoLog sem importar Repositorio.Services.Maintenance.Enums.
+// TaltaRix.EnvioFTP.cs usa enuTipoLog sem importar Repositorio.Services.Maintenance.Enums.
 global using enuTipoLog = Repositorio.Services.Maintenance.Enums.enuTipoLog;
