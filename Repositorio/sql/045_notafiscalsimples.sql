@@ -1,5 +1,5 @@
 -- Importação EDI de notas simples (PelvivioImportaNotaFiscalSimples) e o seu processamento em notas fiscais simples.
--- Tabelas: uma coluna por propriedade das classes de 001_RepositorioEntidades/src/Repositorios (convenções de 010_tabelas.sql).
+-- Tabelas: uma coluna por propriedade das classes de Repositorio.Entidades/src/Repositorios (convenções de 010_tabelas.sql).
 -- Sequências: pre_notafiscalsimples_seq (id das pré-notas, NextVal do importador); pre_notafiscalsimples_erro_id_seq.
 CREATE SEQUENCE IF NOT EXISTS public.pre_notafiscalsimples_seq;
 CREATE SEQUENCE IF NOT EXISTS public.pre_notafiscalsimples_erro_id_seq;

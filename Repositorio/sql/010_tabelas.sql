@@ -1,4 +1,4 @@
--- Tabelas dos serviços. As colunas são as propriedades das classes de 001_RepositorioEntidades/src/Repositorios
+-- Tabelas dos serviços. As colunas são as propriedades das classes de Repositorio.Entidades/src/Repositorios
 -- (nome em minúsculas, tipo e obrigatoriedade como a classe declara; chaves = [Key]/[Column(Order)]), menos
 -- manutencao.usuario_login, que não tem classe (só as funções fnc_usuario_processar_* a usam).
 -- Tipos: int -> integer, long -> bigint, string -> varchar([StringLength]) ou text, DateTime -> timestamp,

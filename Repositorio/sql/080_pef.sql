@@ -1,5 +1,5 @@
 -- Pagamento eletrônico de frete (PEF): tabelas e funções de Repositorio.Services.IxlaNorWS.PEF (PEF, GPSPamcary, Extratta).
--- Colunas = propriedades das classes de 001_RepositorioEntidades/src/Repositorios, pelas convenções do 010_tabelas.sql.
+-- Colunas = propriedades das classes de Repositorio.Entidades/src/Repositorios, pelas convenções do 010_tabelas.sql.
 
 CREATE TABLE IF NOT EXISTS public.administradorapef_configuracao
 (

@@ -1,6 +1,6 @@
 -- Emissão automática de documentos: a programação de embarque gerada a partir de uma coleta (com o rotograma, a
 -- roteirização das entregas e a cerca eletrônica) e o rateio de recibos (ProcessamentoDocumentoEletronico).
--- Tabelas de classes de 001_RepositorioEntidades/src/Repositorios seguem as convenções de 010_tabelas.sql.
+-- Tabelas de classes de Repositorio.Entidades/src/Repositorios seguem as convenções de 010_tabelas.sql.
 -- programacaoembarque, rotograma, rotograma_entrega e rotograma_parametro não têm classe: só as funções as usam.
 -- Números provisórios (negativos) dos documentos gerados pelo rateio: public.documento_numeroprovisorio_seq;
 -- ProcessamentoDocumentoEletronico.trocarNumero* os troca pelo número seguinte da série.
