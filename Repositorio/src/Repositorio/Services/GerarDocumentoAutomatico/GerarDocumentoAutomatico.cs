@@ -97,7 +97,7 @@ namespace Repositorio.Services.GerarDocumentoAutomatico
                             unidade: gerardocaut.unidade,
                             diferenciador: gerardocaut.diferenciadornumero,
                             serie: gerardocaut.serie,
-                            numero: (Int64?)gerardocaut.numero,
+                            numero: gerardocaut.numero,
                             chaveacesso: null,
                             dataemissao: null,
                             caminho: null,
@@ -121,7 +121,7 @@ namespace Repositorio.Services.GerarDocumentoAutomatico
                             unidade: gerardocaut.unidade,
                             diferenciador: gerardocaut.diferenciadornumero,
                             serie: gerardocaut.serie,
-                            numero: (Int64?)gerardocaut.numero,
+                            numero: gerardocaut.numero,
                             chaveacesso: null,
                             dataemissao: null);
                     }
@@ -658,7 +658,7 @@ namespace Repositorio.Services.GerarDocumentoAutomatico
                                     unidade: gerardocaut.unidade,
                                     diferenciador: gerardocaut.diferenciadornumero,
                                     serie: gerardocaut.serie,
-                                    numero: (Int64?)gerardocaut.numero,
+                                    numero: gerardocaut.numero,
                                     chaveacesso: null,
                                     dataemissao: null,
                                     caminho: null,
@@ -682,7 +682,7 @@ namespace Repositorio.Services.GerarDocumentoAutomatico
                                     unidade: gerardocaut.unidade,
                                     diferenciador: gerardocaut.diferenciadornumero,
                                     serie: gerardocaut.serie,
-                                    numero: (Int64?)gerardocaut.numero,
+                                    numero: gerardocaut.numero,
                                     chaveacesso: null,
                                     dataemissao: null);
                                 }
@@ -723,7 +723,7 @@ namespace Repositorio.Services.GerarDocumentoAutomatico
                 unidade: gerardocaut.unidade,
                 diferenciador: gerardocaut.diferenciadornumero,
                 serie: gerardocaut.serie,
-                numero: (Int64?)gerardocaut.numero,
+                numero: gerardocaut.numero,
                 chaveacesso: null,
                 dataemissao: null,
                 caminho: null,
@@ -747,7 +747,7 @@ namespace Repositorio.Services.GerarDocumentoAutomatico
                 unidade: gerardocaut.unidade,
                 diferenciador: gerardocaut.diferenciadornumero,
                 serie: gerardocaut.serie,
-                numero: (Int64?)gerardocaut.numero,
+                numero: gerardocaut.numero,
                 chaveacesso: null,
                 dataemissao: null);
             }

@@ -188,7 +188,7 @@ namespace Repositorio.Services.PelvivioImportaNotaFiscalSimples
                             }
                             if (!duplicidade)
                             {
-                                pre_notafiscalsimples_erroTipoRepositorio.insereErro("Nota fiscal de entrada simplificada do Fornecedor: " + (agenda.tipoimportacao == (int)enuVerificaArquivoImportar.Pedagio ? agenda.cnpjcpfcodigo : arquivoNota.fornecedor) + " e Número: " + arquivoNota.numero + " já cadastrada em nota fiscal de entrada normal.", (int)id, (int)enuTipoIconeRetorno.Error, (int)enuNomeTelaRetorno.NotaFiscalSimples);
+                                pre_notafiscalsimples_erroTipoRepositorio.insereErro("Nota fiscal de entrada simplificada do Fornecedor: " + (agenda.tipoimportacao == (int)enuVerificaArquivoImportar.Pedagio ? agenda.cnpjcpfcodigo : arquivoNota.fornecedor) + " e Número: " + arquivoNota.numero + " já cadastrada em nota fiscal de entrada normal.", id, (int)enuTipoIconeRetorno.Error, (int)enuNomeTelaRetorno.NotaFiscalSimples);
                                 status = (int)enuStatusNotaFiscalSimples.NotaErro;
                             }
                             #endregion
@@ -197,7 +197,7 @@ namespace Repositorio.Services.PelvivioImportaNotaFiscalSimples
                             {
                                 if (arquivoNota.fornecedor == null)
                                 {
-                                    pre_notafiscalsimples_erroTipoRepositorio.insereErro("Fornecedor não localizado no arquivo ", (int)id, (int)enuTipoIconeRetorno.Error, (int)enuNomeTelaRetorno.NotaFiscalSimples);
+                                    pre_notafiscalsimples_erroTipoRepositorio.insereErro("Fornecedor não localizado no arquivo ", id, (int)enuTipoIconeRetorno.Error, (int)enuNomeTelaRetorno.NotaFiscalSimples);
                                     status = (int)enuStatusNotaFiscalSimples.NotaErro;
                                 }
                                 else
@@ -205,7 +205,7 @@ namespace Repositorio.Services.PelvivioImportaNotaFiscalSimples
                                     var cadastrorpositorio = new cadastroRepositorio(t.getContext());
                                     if (cadastrorpositorio.Find(arquivoNota.fornecedor.Trim()) == null)
                                     {
-                                        pre_notafiscalsimples_erroTipoRepositorio.insereErro("Fornecedor: " + arquivoNota.fornecedor + " não cadastrado ", (int)id, (int)enuTipoIconeRetorno.Error, (int)enuNomeTelaRetorno.NotaFiscalSimples);
+                                        pre_notafiscalsimples_erroTipoRepositorio.insereErro("Fornecedor: " + arquivoNota.fornecedor + " não cadastrado ", id, (int)enuTipoIconeRetorno.Error, (int)enuNomeTelaRetorno.NotaFiscalSimples);
                                         status = (int)enuStatusNotaFiscalSimples.NotaErro;
                                     }
                                 }
@@ -238,12 +238,12 @@ namespace Repositorio.Services.PelvivioImportaNotaFiscalSimples
                             var veiculoTypeRetorno = new veiculoRepositorio(t.getContext()).Find(arquivoNota.veiculo);
                             if (arquivoNota.fornecedor == null && agenda.tipoimportacao == (int)enuVerificaArquivoImportar.Abastecimento)
                             {
-                                pre_notafiscalsimples_erroTipoRepositorio.insereErro("Fornecedor não localizado no arquivo ", (int)id, (int)enuTipoIconeRetorno.Error, (int)enuNomeTelaRetorno.NotaFiscalSimples);
+                                pre_notafiscalsimples_erroTipoRepositorio.insereErro("Fornecedor não localizado no arquivo ", id, (int)enuTipoIconeRetorno.Error, (int)enuNomeTelaRetorno.NotaFiscalSimples);
                                 status = (int)enuStatusNotaFiscalSimples.NotaErro;
                             }
                             else if (veiculoTypeRetorno == null)
                             {
-                                pre_notafiscalsimples_erroTipoRepositorio.insereErro("Veículo: " + arquivoNota.veiculo + " não cadastrado ", (int)id, (int)enuTipoIconeRetorno.Error, (int)enuNomeTelaRetorno.NotaFiscalSimples);
+                                pre_notafiscalsimples_erroTipoRepositorio.insereErro("Veículo: " + arquivoNota.veiculo + " não cadastrado ", id, (int)enuTipoIconeRetorno.Error, (int)enuNomeTelaRetorno.NotaFiscalSimples);
                                 status = (int)enuStatusNotaFiscalSimples.NotaErro;
                             }
                             else
@@ -307,7 +307,7 @@ namespace Repositorio.Services.PelvivioImportaNotaFiscalSimples
                                     }
                                     else
                                     {
-                                        pre_notafiscalsimples_erroTipoRepositorio.insereErro(("Produto padrão da importação de pedágio não informado").ToString(), (int)id, (int)enuTipoIconeRetorno.Error, (int)enuNomeTelaRetorno.NotaFiscalSimples);
+                                        pre_notafiscalsimples_erroTipoRepositorio.insereErro(("Produto padrão da importação de pedágio não informado").ToString(), id, (int)enuTipoIconeRetorno.Error, (int)enuNomeTelaRetorno.NotaFiscalSimples);
                                         status = (int)enuStatusNotaFiscalSimples.NotaErro;
                                     }
                                 }
@@ -330,7 +330,7 @@ namespace Repositorio.Services.PelvivioImportaNotaFiscalSimples
                                 }
                                 else
                                 {
-                                    pre_notafiscalsimples_erroTipoRepositorio.insereErro(("Produto padrão da importação não informado").ToString(), (int)id, (int)enuTipoIconeRetorno.Error, (int)enuNomeTelaRetorno.NotaFiscalSimples);
+                                    pre_notafiscalsimples_erroTipoRepositorio.insereErro(("Produto padrão da importação não informado").ToString(), id, (int)enuTipoIconeRetorno.Error, (int)enuNomeTelaRetorno.NotaFiscalSimples);
                                     status = (int)enuStatusNotaFiscalSimples.NotaErro;
                                 }
                             }

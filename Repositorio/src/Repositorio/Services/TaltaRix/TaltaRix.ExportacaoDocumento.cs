@@ -264,7 +264,7 @@ namespace Repositorio.Services.TaltaRix
                 }
                 else
                 {
-                    var webPage = WebPage.get(urlRetorno.ToString(), (int)ParametroSistema.TimeOutPelvivioWebRPTConsultaLatromi * (int)1000);
+                    var webPage = WebPage.get(urlRetorno.ToString(), ParametroSistema.TimeOutPelvivioWebRPTConsultaLatromi * 1000);
                     gerarArquivo.extensao = Path.GetExtension(webPage.nomeArquivo).Replace(".", string.Empty);
                     gerarArquivo.conteudoarquivo = webPage.conteudoArquivo.ToArray();
                     gerarArquivo.tamanho = gerarArquivo.conteudoarquivo.Length;
