@@ -166,18 +166,18 @@ namespace Repositorio.Services.DrareTro
                             continue;
                         }
 
-                        foreach (RetornoConsultaXML nfePesquisa in vRetornoOfArrayOfRetornoConsultaXMLlQrtB7Zh.Objeto)
+                        foreach (RetornoConsultaXML ctePesquisa in vRetornoOfArrayOfRetornoConsultaXMLlQrtB7Zh.Objeto)
                         {
                             try
                             {
-                                if (nfePesquisa.TipoXML == global::Services.WS.MultiCTe.CTe.Versao1.TipoXML.CTe)
+                                if (ctePesquisa.TipoXML == global::Services.WS.MultiCTe.CTe.Versao1.TipoXML.CTe)
                                 {
                                     try
                                     {
                                         XmlDocument pDocumento = new XmlDocument();
                                         pDocumento.XmlResolver = null;
-                                        pDocumento.LoadXml(nfePesquisa.XML);
-                                        IncluirXmlDocumentoEletronico(pTransacao, plog, pIntegXmlEmitxml.grupo, pIntegXmlEmitxml.empresa, pIntegXmlEmitxml.filial, pDocumento, nfePesquisa.Chave, 11, null, null, null, null, null);
+                                        pDocumento.LoadXml(ctePesquisa.XML);
+                                        IncluirXmlDocumentoEletronico(pTransacao, plog, pIntegXmlEmitxml.grupo, pIntegXmlEmitxml.empresa, pIntegXmlEmitxml.filial, pDocumento, ctePesquisa.Chave, 11, null, null, null, null, null);
                                     }
                                     catch (Exception e)
                                     {
@@ -185,14 +185,14 @@ namespace Repositorio.Services.DrareTro
                                     }
                                 }
 
-                                if (nfePesquisa.TipoXML == global::Services.WS.MultiCTe.CTe.Versao1.TipoXML.Cancelamento)
+                                if (ctePesquisa.TipoXML == global::Services.WS.MultiCTe.CTe.Versao1.TipoXML.Cancelamento)
                                 {
                                     try
                                     {
                                         XmlDocument pDocumento = new XmlDocument();
                                         pDocumento.XmlResolver = null;
-                                        pDocumento.LoadXml(nfePesquisa.XML);
-                                        IncluirXmlDocumentoEletronico(pTransacao, plog, pIntegXmlEmitxml.grupo, pIntegXmlEmitxml.empresa, pIntegXmlEmitxml.filial, pDocumento, nfePesquisa.Chave, 11, null, null, null, null, null);
+                                        pDocumento.LoadXml(ctePesquisa.XML);
+                                        IncluirXmlDocumentoEletronico(pTransacao, plog, pIntegXmlEmitxml.grupo, pIntegXmlEmitxml.empresa, pIntegXmlEmitxml.filial, pDocumento, ctePesquisa.Chave, 11, null, null, null, null, null);
                                     }
                                     catch (Exception e)
                                     {

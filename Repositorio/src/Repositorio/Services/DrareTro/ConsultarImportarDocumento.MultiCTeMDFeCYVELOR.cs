@@ -199,10 +199,10 @@ namespace Repositorio.Services.DrareTro
                                 {
                                     try
                                     {
-                                        XmlDocument xmlNFProc = new XmlDocument();
-                                        xmlNFProc.LoadXml(rcXML.XML);
+                                        XmlDocument xmlMDFeProc = new XmlDocument();
+                                        xmlMDFeProc.LoadXml(rcXML.XML);
 
-                                        IncluirXmlDocumentoEletronico(pTransacao, plog, pIntegXmlEmitxml.grupo, pIntegXmlEmitxml.empresa, pIntegXmlEmitxml.filial, xmlNFProc, rcXML.Chave, 11);
+                                        IncluirXmlDocumentoEletronico(pTransacao, plog, pIntegXmlEmitxml.grupo, pIntegXmlEmitxml.empresa, pIntegXmlEmitxml.filial, xmlMDFeProc, rcXML.Chave, 11);
 
                                     }
                                     catch (Exception errDocEletronico)
@@ -232,10 +232,10 @@ namespace Repositorio.Services.DrareTro
                                 {
                                     try
                                     {
-                                        XmlDocument xmlNFProc = new XmlDocument();
-                                        xmlNFProc.LoadXml(rcXML.XML);
+                                        XmlDocument xmlMDFeProc = new XmlDocument();
+                                        xmlMDFeProc.LoadXml(rcXML.XML);
 
-                                        IncluirXmlDocumentoEletronico(pTransacao, plog, pIntegXmlEmitxml.grupo, pIntegXmlEmitxml.empresa, pIntegXmlEmitxml.filial, xmlNFProc, rcXML.Chave, 11);
+                                        IncluirXmlDocumentoEletronico(pTransacao, plog, pIntegXmlEmitxml.grupo, pIntegXmlEmitxml.empresa, pIntegXmlEmitxml.filial, xmlMDFeProc, rcXML.Chave, 11);
 
                                     }
                                     catch (Exception errDocEletronico)
@@ -262,7 +262,7 @@ namespace Repositorio.Services.DrareTro
                                     }
                                 }
                             }
-                            catch (Exception exErryyCTe)
+                            catch (Exception exErroMDFe)
                             {
 
                                 plog.GravarLog(Repositorio.Services.Maintenance.Enums.enuTipoLog.Error,
@@ -281,7 +281,7 @@ namespace Repositorio.Services.DrareTro
                                         /*dataOperacao*/ null,
                                         /*observacao*/ null,
                                         /*tabelaID*/ pIntegXmlEmitxml.id,
-                                        /*erro*/exErryyCTe,
+                                        /*erro*/exErroMDFe,
                                         /*sistemaLog*/EventoWindowsLog,
                                         /*sistemaLogFonte*/EventoWindowsFonte);
                             }
