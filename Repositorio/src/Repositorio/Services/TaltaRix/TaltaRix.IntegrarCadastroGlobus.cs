@@ -61,11 +61,7 @@ namespace Repositorio.Services.TaltaRix
                         {
                             _Resposta = _Serializador.Deserialize<retIntegrarCadastroGlobus>(_Retorno.descricaoRetorno);
                         }
-                        catch (ArgumentException tErroJson)
-                        {
-                            _MensagemErro = "Retorno inválido do WebService: " + tErroJson.Message;
-                        }
-                        catch (InvalidOperationException tErroJson)
+                        catch (Exception tErroJson) when (tErroJson is ArgumentException || tErroJson is InvalidOperationException)
                         {
                             _MensagemErro = "Retorno inválido do WebService: " + tErroJson.Message;
                         }
